@@ -1,0 +1,10 @@
+namespace CoreUtils.Utils
+{
+    class MemoryLeakItem
+    {
+    }
+
+    public class MemoryLeakDog
+    {
+    }
+}
