@@ -348,3 +348,7 @@ namespace CoreUtils.Utils
         }
     }
 }
+
+namespace CoreUtils.Downloader
+{
+}

@@ -119,7 +119,7 @@ namespace CoreUtils.Utils
             }
             catch(Exception ex)
             {
-                Utils.Log.L.error("Json序列化失败 err = " + ex.ToString());
+                Log.L.error("Json序列化失败 err = " + ex.ToString());
                 return "";
             }
         }
