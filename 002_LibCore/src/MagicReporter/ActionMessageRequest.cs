@@ -112,7 +112,7 @@ public sealed partial class ActionMessageRequest : pb::IMessage<ActionMessageReq
 
   /// <summary>Field number for the "service_type" field.</summary>
   public const int ServiceTypeFieldNumber = 3;
-  private global::MagicReporter.ServiceType serviceType_ = global::MagicReporter.ServiceType.None;
+  private global::MagicReporter.ServiceType serviceType_ = global::MagicReporter.ServiceType.ServiceNone;
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
   public global::MagicReporter.ServiceType ServiceType {
@@ -124,7 +124,7 @@ public sealed partial class ActionMessageRequest : pb::IMessage<ActionMessageReq
 
   /// <summary>Field number for the "module_type" field.</summary>
   public const int ModuleTypeFieldNumber = 4;
-  private global::MagicReporter.ModuleType moduleType_ = global::MagicReporter.ModuleType.None;
+  private global::MagicReporter.ModuleType moduleType_ = global::MagicReporter.ModuleType.ModuleNone;
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
   public global::MagicReporter.ModuleType ModuleType {
@@ -152,7 +152,7 @@ public sealed partial class ActionMessageRequest : pb::IMessage<ActionMessageReq
 
   /// <summary>Field number for the "action_type" field.</summary>
   public const int ActionTypeFieldNumber = 6;
-  private global::MagicReporter.ActionType actionType_ = global::MagicReporter.ActionType.None;
+  private global::MagicReporter.ActionType actionType_ = global::MagicReporter.ActionType.ActionNone;
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
   public global::MagicReporter.ActionType ActionType {
@@ -241,10 +241,10 @@ public sealed partial class ActionMessageRequest : pb::IMessage<ActionMessageReq
     int hash = 1;
     if (Uid.Length != 0) hash ^= Uid.GetHashCode();
     if (TaskId.Length != 0) hash ^= TaskId.GetHashCode();
-    if (ServiceType != global::MagicReporter.ServiceType.None) hash ^= ServiceType.GetHashCode();
-    if (ModuleType != global::MagicReporter.ModuleType.None) hash ^= ModuleType.GetHashCode();
+    if (ServiceType != global::MagicReporter.ServiceType.ServiceNone) hash ^= ServiceType.GetHashCode();
+    if (ModuleType != global::MagicReporter.ModuleType.ModuleNone) hash ^= ModuleType.GetHashCode();
     if (LiveType != 0) hash ^= LiveType.GetHashCode();
-    if (ActionType != global::MagicReporter.ActionType.None) hash ^= ActionType.GetHashCode();
+    if (ActionType != global::MagicReporter.ActionType.ActionNone) hash ^= ActionType.GetHashCode();
     if (DeviceName.Length != 0) hash ^= DeviceName.GetHashCode();
     if (Appid != 0) hash ^= Appid.GetHashCode();
     if (CustomJson.Length != 0) hash ^= CustomJson.GetHashCode();
@@ -283,13 +283,13 @@ public sealed partial class ActionMessageRequest : pb::IMessage<ActionMessageReq
       output.WriteRawTag(18);
       output.WriteString(TaskId);
     }
-    if (ServiceType != global::MagicReporter.ServiceType.None) {
-      // Enums go on the wire as their integer value. For example, Xproject is sent as the varint
-      // 11000 and needs two bytes.
+    if (ServiceType != global::MagicReporter.ServiceType.ServiceNone) {
+      // Enums go on the wire as their integer value. For example, ServiceXproject is sent as the
+      // varint 10000 and needs two bytes.
       output.WriteRawTag(24);
       output.WriteEnum((int) ServiceType);
     }
-    if (ModuleType != global::MagicReporter.ModuleType.None) {
+    if (ModuleType != global::MagicReporter.ModuleType.ModuleNone) {
       output.WriteRawTag(32);
       output.WriteEnum((int) ModuleType);
     }
@@ -298,7 +298,7 @@ public sealed partial class ActionMessageRequest : pb::IMessage<ActionMessageReq
       output.WriteRawTag(40);
       output.WriteInt32(LiveType);
     }
-    if (ActionType != global::MagicReporter.ActionType.None) {
+    if (ActionType != global::MagicReporter.ActionType.ActionNone) {
       output.WriteRawTag(48);
       output.WriteEnum((int) ActionType);
     }
@@ -334,18 +334,18 @@ public sealed partial class ActionMessageRequest : pb::IMessage<ActionMessageReq
     if (TaskId.Length != 0) {
       size += 1 + pb::CodedOutputStream.ComputeStringSize(TaskId);
     }
-    if (ServiceType != global::MagicReporter.ServiceType.None) {
-      // The enum size is the varint length of its integer value. For example, ModuleType.Ai
-      // (30000) takes 3 bytes, plus 1 for the tag, giving 4.
+    if (ServiceType != global::MagicReporter.ServiceType.ServiceNone) {
+      // The enum size is the varint length of its integer value. For example, ModuleType.ModuleAi
+      // (50000) takes 3 bytes, plus 1 for the tag, giving 4.
       size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) ServiceType);
     }
-    if (ModuleType != global::MagicReporter.ModuleType.None) {
+    if (ModuleType != global::MagicReporter.ModuleType.ModuleNone) {
       size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) ModuleType);
     }
     if (LiveType != 0) {
       size += 1 + pb::CodedOutputStream.ComputeInt32Size(LiveType);
     }
-    if (ActionType != global::MagicReporter.ActionType.None) {
+    if (ActionType != global::MagicReporter.ActionType.ActionNone) {
       size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) ActionType);
     }
     if (DeviceName.Length != 0) {
@@ -378,16 +378,16 @@ public sealed partial class ActionMessageRequest : pb::IMessage<ActionMessageReq
     if (other.TaskId.Length != 0) {
       TaskId = other.TaskId;
     }
-    if (other.ServiceType != global::MagicReporter.ServiceType.None) {
+    if (other.ServiceType != global::MagicReporter.ServiceType.ServiceNone) {
       ServiceType = other.ServiceType;
     }
-    if (other.ModuleType != global::MagicReporter.ModuleType.None) {
+    if (other.ModuleType != global::MagicReporter.ModuleType.ModuleNone) {
       ModuleType = other.ModuleType;
     }
     if (other.LiveType != 0) {
       LiveType = other.LiveType;
     }
-    if (other.ActionType != global::MagicReporter.ActionType.None) {
+    if (other.ActionType != global::MagicReporter.ActionType.ActionNone) {
       ActionType = other.ActionType;
     }
     if (other.DeviceName.Length != 0) {
