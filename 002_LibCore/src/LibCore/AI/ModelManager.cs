@@ -1,6 +1,6 @@
 using System.Threading.Tasks;
 using CoreUtils.Utils;
-using Log;
+using static CoreUtils.Log;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;
@@ -55,7 +55,7 @@ namespace LibCore.AI
             bool ret = false;
             string url = NetworkConfigure.CDN + "/" + getModelKey;
             bool bRet = false;
-            string reqUrl = JsonConvert.SerializeObject(new{uin = CoreValue.Instance.Uin, appid = CoreValue.Instance.Appid, name = name, version = CoreValue.Instance.ModelVersion, platform = "pc", app_version = CoreValue.Instance.Version});
+            string reqUrl = JsonConvert.SerializeObject(new{uin = CoreValue.Instance.UserID, appid = CoreValue.Instance.APPID, name = name, version = CoreValue.Instance.ModelVersion, platform = "pc", app_version = CoreValue.Instance.Version});
 
             var request = HttpUtils.HttpPost(url, reqUrl, ref bRet);
             // JObject.Parse throws on invalid or empty text, so the rsp null check never catches a

@@ -25,6 +25,8 @@ namespace LibCore.Network
             // A HEAD request to the base URI runs without being awaited and may open a connection
             // early. A failure is only logged.
             SendEmptyHead(client);
+            // Every exchange feeds the network clock through the X-rec-tm/X-pro-tm headers.
+            AddTaskListener(new HttpTaskListener());
         }
 
         private async void SendEmptyHead(HttpClient _client)

@@ -88,12 +88,12 @@ namespace LibCore.Network.Parser
     internal class ParseByteForUnipacketFromHttp : ParseByteForUnipacketBase<HttpResponseMessage>
     {
         /// <summary>
-        /// async void returns at the first await, so the caller cannot wait for the result fields
-        /// to be filled.
+        /// The body is already buffered when the transporter calls this, so the result fields are
+        /// filled when this returns.
         /// </summary>
-        public override async void ParseResponse<TResponse>(NetworkResult<TResponse> networkResult, HttpResponseMessage result)
+        public override void ParseResponse<TResponse>(NetworkResult<TResponse> networkResult, HttpResponseMessage result)
         {
-            byte[] data = await result.Content.ReadAsByteArrayAsync();
+            byte[] data = result.Content.ReadAsByteArrayAsync().Result;
             ParseToUnipacket(result.IsSuccessStatusCode, data, (int)result.StatusCode, networkResult);
         }
     }

@@ -13,11 +13,12 @@ namespace LibCore.Network.Parser
         const string TAG = "ParseHttpRspForbytes";
 
         /// <summary>
-        /// async void: the result object is filled after the await, not when this method returns.
+        /// The body is already buffered when the transporter calls this, so the result is filled
+        /// when this method returns.
         /// </summary>
-        public async void ParseResponse<TResponse>(NetworkResult<TResponse> networkResult, HttpResponseMessage result)
+        public void ParseResponse<TResponse>(NetworkResult<TResponse> networkResult, HttpResponseMessage result)
         {
-            byte[] data = await result.Content.ReadAsByteArrayAsync();
+            byte[] data = result.Content.ReadAsByteArrayAsync().Result;
 
             networkResult.IsSuccess = false;
             // Only exactly 200 counts as success; other 2xx codes are reported as ERROR_NETWORK.

@@ -7,13 +7,14 @@ namespace LibCore.Network.Parser
     public class ParseHttpRspForString : IParser<HttpResponseMessage>
     {
         /// <summary>
-        /// async void: completion is not observable by the caller.
+        /// The body is already buffered when the transporter calls this, so it is read
+        /// synchronously and the result is filled when this returns.
         /// </summary>
-        public async void ParseResponse<TResponse>(NetworkResult<TResponse> networkResult, HttpResponseMessage result)
+        public void ParseResponse<TResponse>(NetworkResult<TResponse> networkResult, HttpResponseMessage result)
         {
             try
             {
-                string data = await result.Content.ReadAsStringAsync();
+                string data = result.Content.ReadAsStringAsync().Result;
                 // Only 200 is success, yet the body is still passed to ConvertToResponse on error
                 // so subclasses may decode an error payload.
                 if (result.StatusCode.Equals(HttpStatusCode.OK))
