@@ -29,7 +29,7 @@ namespace Tests
         }
 
         public static readonly X509Certificate2 Certificate = new X509Certificate2(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "cert.pfx"), "test");
-        public readonly List<Request> Requests = new List<Request>();
+        private readonly List<Request> mRequests = new List<Request>();
         public int Port => ((IPEndPoint)mListener.LocalEndpoint).Port;
         public string Url => $"http://127.0.0.1:{Port}";
 
@@ -40,9 +40,10 @@ namespace Tests
 
         static LocalServer()
         {
-            // Trusts the test certificate, which the library's HTTPS requests meet on these servers.
-            ServicePointManager.ServerCertificateValidationCallback = (sender, cert, chain, errors) =>
-                errors == SslPolicyErrors.None || cert?.GetCertHashString() == Certificate.GetCertHashString();
+            // Mono trusts the test certificate, which the library's HTTPS requests meet on these
+            // servers, once it is in the user's Mono certificate store.
+            var sync = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("cert-sync", "--quiet --user \"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "cert.pem") + "\"") { UseShellExecute = false });
+            sync.WaitForExit();
         }
 
         public LocalServer(Func<Request, Response> handler, string address = "127.0.0.1", int port = 0, bool tls = false)
@@ -55,13 +56,14 @@ namespace Tests
             mHandler = handler;
             mTls = tls;
             mListener = new TcpListener(IPAddress.Parse(address), port);
+            mListener.Server.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
             mListener.Start();
             Task.Run(AcceptLoop);
         }
 
         public Request[] Received
         {
-            get { lock (Requests) return Requests.ToArray(); }
+            get { lock (mRequests) return mRequests.ToArray(); }
         }
 
         private async Task AcceptLoop()
@@ -89,7 +91,7 @@ namespace Tests
                         stream = ssl;
                     }
                     var request = await ReadRequest(stream);
-                    lock (Requests) Requests.Add(request);
+                    lock (mRequests) mRequests.Add(request);
                     var response = await mHandler(request);
                     var head = new StringBuilder($"HTTP/1.1 {response.Status} X\r\nContent-Length: {response.Body.Length}\r\nConnection: close\r\n");
                     foreach (var header in response.Headers) head.Append($"{header.Key}: {header.Value}\r\n");
