@@ -18,7 +18,7 @@ namespace Stylet
             }
             else
             {
-                dispatcher.Invoke(action);
+                dispatcher.Invoke(DispatcherPriority.Normal, action);
             }
         }
     }

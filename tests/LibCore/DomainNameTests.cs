@@ -1,0 +1,54 @@
+using CoreUtils.Utils;
+using LibCore;
+using LibCore.Network;
+
+namespace Tests.LibCore
+{
+    public class DomainNameTests
+    {
+        [Fact]
+        public async Task TheRememberedThenTheFirstLiveDomainIsUsedAndTheBackupWhenNoneIsAlive()
+        {
+            var order = new List<string>();
+            LocalServer Host(int status)
+            {
+                LocalServer server = null;
+                server = new LocalServer(r =>
+                {
+                    lock (order) order.Add(r.Path.StartsWith("/show-net.png?t=") ? "127.0.0.1:" + server.Port : r.Path);
+                    return LocalServer.Response.Text("png", status);
+                }, tls: true);
+                return server;
+            }
+            using var alive = Host(200);
+            using var dead = Host(404);
+            string aliveName = "127.0.0.1:" + alive.Port, deadName = "127.0.0.1:" + dead.Port;
+            var manager = DomainNameManager.getInstance();
+            var ini = SysSettingIni.getInstance();
+            ini.WriteString(IniFile.SYSTEM, IniFile.DOMAIN_NAME, "");
+            NetworkConfigure.CDN = "https://backup.example";
+
+            await manager.InitData(new[] { deadName, aliveName }, new[] { "backup.example" });
+            Assert.True(Wait.Until(() => NetworkConfigure.CDN == "https://" + aliveName && order.Count == 2));
+            Assert.Equal(aliveName + ",", ini.ReadString(IniFile.SYSTEM, IniFile.DOMAIN_NAME));
+            Thread.Sleep(200);
+
+            lock (order) order.Clear();
+            await manager.InitData(new[] { deadName, aliveName }, null);
+            Assert.Equal(aliveName, order.First());
+            Assert.True(Wait.Until(() => order.Count == 3));
+            Thread.Sleep(200);
+
+            for (int i = 0; i < manager.MAX_FAILED_COUNT; i++) manager.GetFailed("https://" + aliveName + "/a.png");
+            Thread.Sleep(300);
+            Assert.Equal(3, order.Count);
+            manager.GetFailed("https://" + aliveName + "/a.png");
+            Assert.True(Wait.Until(() => order.Count == 4));
+            Assert.Equal(aliveName, order.Last());
+
+            await manager.InitData(new[] { deadName }, null);
+            Assert.True(Wait.Until(() => NetworkConfigure.CDN == "https://backup.example"));
+            Assert.Equal("backup.example", manager.GetWorkingDomainName());
+        }
+    }
+}
