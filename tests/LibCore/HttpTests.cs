@@ -26,6 +26,10 @@ namespace Tests.LibCore
 
         public override int GetChannel() => mChannel == 0 ? base.GetChannel() : mChannel;
 
+        public string CgiPath { get; set; } = "/proxymsg";
+
+        public override string GetCgiPath() => CgiPath;
+
         /// <summary>
         /// The server side of the call: unpacks the RPCInput and answers with an RPCOutput whose
         /// reply carries the request's uid, or with Ret 7 when the uid is "fail".
@@ -101,7 +105,7 @@ namespace Tests.LibCore
         [Fact]
         public async Task FailuresComeBackAsErrors()
         {
-            using var server = Serve(r => r.Path == "/proxymsg" ? ReportFunction.Answer(r) : LocalServer.Response.Text("oops", r.Path == "/proto" ? 200 : 500));
+            using var server = Serve(r => r.Path == "/proxymsg" ? ReportFunction.Answer(r) : LocalServer.Response.Text("oops", r.Path == "/proto" || r.Path == "/garbled" ? 200 : 500));
 
             var status = await new HttpFunction<string>("x").Execute<string>();
             Assert.False(status.IsSuccess);
@@ -121,6 +125,10 @@ namespace Tests.LibCore
             Assert.Equal(ErrorType.ERROR_BIZ, report.Error.ErrorType);
             Assert.Equal(7, report.Error.ErrorCode);
             Assert.Equal("NetworkResult:| error:refused,rawError:", report.ToString());
+
+            var garbled = await new ReportFunction(new ActionMessageRequest { Uid = "u" }, 1) { CgiPath = "/garbled" }.Execute<ActionMessageReply>();
+            Assert.False(garbled.IsSuccess);
+            Assert.Equal(-2, garbled.Error.ErrorCode);
 
             server.Dispose();
             var down = await new HttpFunction<string>("x").Execute<string>();
