@@ -66,8 +66,6 @@ namespace mars
 
     public static class MarsRuntimeComponent
     {
-        public static bool IsForeground { get; private set; }
-
         public static void Init(ICallback_Comm callBack)
         {
             Runtime2Cs_Comm.Singleton().SetCallBack(callBack);
@@ -79,7 +77,6 @@ namespace mars
 
         public static void OnForeground(bool isForeground)
         {
-            IsForeground = isForeground;
         }
 
         public static void OnDestroy()
