@@ -151,22 +151,29 @@ namespace mars
                     break;
                 }
             }
-            if (!client.Connected)
+            if (client.Connected)
             {
-                lock (sLock)
-                {
-                    if (sLongLink == client)
-                    {
-                        sLongLink = null;
-                    }
-                }
-                Module1.ReportConnectStatus(null, STATUS_SERVER_FAILED, STATUS_SERVER_FAILED);
-                return;
+                Module1.ReportConnectStatus(null, STATUS_CONNECTED, STATUS_CONNECTED);
+                ReadFrames(client.GetStream());
             }
-            Module1.ReportConnectStatus(null, STATUS_CONNECTED, STATUS_CONNECTED);
+            lock (sLock)
+            {
+                if (sLongLink == client)
+                {
+                    sLongLink = null;
+                }
+            }
+            client.Close();
+            Module1.ReportConnectStatus(null, STATUS_SERVER_FAILED, STATUS_SERVER_FAILED);
+        }
+
+        /// <summary>
+        /// Hands each pushed frame to Module1 until the link closes.
+        /// </summary>
+        private static void ReadFrames(NetworkStream stream)
+        {
             try
             {
-                var stream = client.GetStream();
                 while (true)
                 {
                     var head = ReadFully(stream, 20);
@@ -190,15 +197,6 @@ namespace mars
             catch (Exception)
             {
             }
-            lock (sLock)
-            {
-                if (sLongLink == client)
-                {
-                    sLongLink = null;
-                }
-            }
-            client.Close();
-            Module1.ReportConnectStatus(null, STATUS_SERVER_FAILED, STATUS_SERVER_FAILED);
         }
 
         private static byte[] ReadFully(NetworkStream stream, int count)
