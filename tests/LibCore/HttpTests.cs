@@ -102,6 +102,23 @@ namespace Tests.LibCore
             public override string GetCgiPath() => "/proto";
         }
 
+        private class GetCall : HttpFunction<string>
+        {
+            public GetCall() : base("x") { }
+            public override Method GetMethod() => Method.GET;
+            public override string GetCgiPath() => "/get";
+        }
+
+        [Fact]
+        public async Task AGetWithoutParamsIsSentToTheUri()
+        {
+            using var server = Serve(r => LocalServer.Response.Text(r.Method + " " + r.Path));
+
+            var result = await new GetCall().Execute<string>();
+            Assert.True(result.IsSuccess);
+            Assert.Equal("GET /get", result.Response);
+        }
+
         [Fact]
         public async Task FailuresComeBackAsErrors()
         {

@@ -84,7 +84,7 @@ namespace LibCore.Network
                 {
                     try
                     {
-                        responseMsg = await client.GetAsync(uri + CoreUtils.Utils.HttpUtils.BuildQuerystring(netTask.GetParams()));
+                        responseMsg = await client.GetAsync(netTask.GetParams() == null ? uri : uri + CoreUtils.Utils.HttpUtils.BuildQuerystring(netTask.GetParams()));
 
                     }
                     catch (Exception e)
