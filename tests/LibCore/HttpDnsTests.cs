@@ -56,7 +56,7 @@ namespace Tests.LibCore
         [Fact]
         public async Task AFailingServerMovesToTheNextOne()
         {
-            using var first = Dns("127.0.0.1", (host, n) => LocalServer.Response.Text("down", 500));
+            using var first = Dns("127.0.0.1", (host, n) => new LocalServer.Response { Status = 500 });
             using var second = Dns("127.0.0.2", (host, n) => Answer(host, 600, "127.0.0.8"));
             var host = "c" + Guid.NewGuid().ToString("N") + ".example";
             Assert.Null(await HttpDNS.getInstance().GetIp(host));

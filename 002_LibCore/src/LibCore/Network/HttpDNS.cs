@@ -159,6 +159,7 @@ namespace LibCore.Network
                     responseMsg = await client.GetAsync(uri);
                     if (responseMsg != null)
                     {
+                        responseMsg.EnsureSuccessStatusCode();
                         var value = await responseMsg.Content.ReadAsStringAsync();
                         result.Response = CoreUtils.Utils.JsonUtils.DecodeObj<HostData>(value);
                     }
