@@ -203,6 +203,7 @@ namespace CoreUtils.Utils
                 // written file from an earlier failure is also returned.
                 if (fileStream.Length > 0)
                 {
+                    fileStream.Dispose();
                     s.Release();
                     s.Dispose();
                     return dstFilePath;
@@ -228,6 +229,7 @@ namespace CoreUtils.Utils
                 {
                     Log.L.info($"Image: Download file Success Uri=" + uri);
                 }
+                fileStream.Dispose();
                 s.Release();
                 s.Dispose();
                 return dstFilePath;

@@ -103,6 +103,17 @@ namespace Tests.CoreUtils
         }
 
         [Fact]
+        public async Task TwoCallersOfOnePathBothGetItAndItIsFetchedOnce()
+        {
+            using var server = new LocalServer(r => { Thread.Sleep(300); return Serve(r); });
+            using var dir = new TempDir();
+            var path = dir.File(Guid.NewGuid().ToString("N") + ".txt");
+            var both = await Task.WhenAll(HttpUtils.DownloadFileAsync(server.Url + "/file", path), HttpUtils.DownloadFileAsync(server.Url + "/file", path));
+            Assert.Equal(new[] { path, path }, both);
+            Assert.Single(server.Received);
+        }
+
+        [Fact]
         public void PostsAndGetsWithHeaders()
         {
             using var server = new LocalServer(Serve);
