@@ -1,6 +1,7 @@
 using CoreUtils.Utils;
 using LibCore;
 using LibCore.Network;
+using System.Windows.Threading;
 
 namespace Tests.LibCore
 {
@@ -49,6 +50,37 @@ namespace Tests.LibCore
             await manager.InitData(new[] { deadName }, null);
             Assert.True(Wait.Until(() => NetworkConfigure.CDN == "https://backup.example"));
             Assert.Equal("backup.example", manager.GetWorkingDomainName());
+        }
+
+        [Fact]
+        public void TheRecoveryTimerTicksOnTheSetUpThreadAndLeavesTheBackup()
+        {
+            int status = 200;
+            using var host = new LocalServer(r => LocalServer.Response.Text("png", status), tls: true);
+            string name = "127.0.0.1:" + host.Port;
+            var manager = DomainNameManager.getInstance();
+            var ui = new Thread(Dispatcher.Run) { IsBackground = true };
+            ui.Start();
+            Assert.True(Wait.Until(() => Dispatcher.FromThread(ui) != null));
+            var dispatcher = Dispatcher.FromThread(ui);
+            try
+            {
+                // A live domain first stops a timer that another test may have left.
+                dispatcher.BeginInvoke(DispatcherPriority.Normal, new Action(() => _ = manager.InitData(new[] { name }, new[] { "backup.example" })));
+                Assert.True(Wait.Until(() => NetworkConfigure.CDN == "https://" + name));
+                Thread.Sleep(200);
+                manager.AUTO_CHACK_TIME_SPAN = 1;
+                status = 404;
+                dispatcher.BeginInvoke(DispatcherPriority.Normal, new Action(() => _ = manager.InitData(new[] { name }, null)));
+                Assert.True(Wait.Until(() => NetworkConfigure.CDN == "https://backup.example"));
+                status = 200;
+                Assert.True(Wait.Until(() => NetworkConfigure.CDN == "https://" + name));
+            }
+            finally
+            {
+                manager.AUTO_CHACK_TIME_SPAN = 300;
+                dispatcher.BeginInvoke(DispatcherPriority.Normal, new Action(Dispatcher.ExitAllFrames));
+            }
         }
     }
 }

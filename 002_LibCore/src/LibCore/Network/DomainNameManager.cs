@@ -41,6 +41,10 @@ namespace LibCore.Network
         public int MAX_FAILED_COUNT = 10;
         DispatcherTimer auto_check_domain_timer;
         /// <summary>
+        /// Dispatcher of the thread that calls InitData; the recovery timer ticks on it.
+        /// </summary>
+        Dispatcher auto_check_dispatcher;
+        /// <summary>
         /// 域名列表测试中
         /// </summary>
         List<string> DomainNameInTesting = new List<string>();
@@ -70,6 +74,7 @@ namespace LibCore.Network
         /// </summary>
         public async Task InitData(string[] domains, string[] backup)
         {
+            auto_check_dispatcher = Dispatcher.CurrentDispatcher;
             if (backup != null && backup.Length > 0)
             {
                 BackupDomainName = null;
@@ -362,7 +367,7 @@ namespace LibCore.Network
         {
             if (auto_check_domain_timer == null)
             {
-                auto_check_domain_timer = new DispatcherTimer();
+                auto_check_domain_timer = new DispatcherTimer(DispatcherPriority.Background, auto_check_dispatcher ?? Dispatcher.CurrentDispatcher);
                 auto_check_domain_timer.Tick += new EventHandler(DisplayTimeEvent); //显示事件
                 auto_check_domain_timer.Interval = new TimeSpan(0, 0, AUTO_CHACK_TIME_SPAN);
                 auto_check_domain_timer.Start();
