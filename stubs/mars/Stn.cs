@@ -1,5 +1,6 @@
 // Stand-in for the Mars network component (Stn). It does the transport for real, through
-// Module1 as native Mars would: a task's request body comes from Module1.Req2Buf, is POSTed to
+// Module1 as native Mars would: a task that needs login is sent only if Module1.MakesureAuthed
+// answers true; its request body comes from Module1.Req2Buf, is POSTed to
 // http://<short-link host>:<short-link port><cgi>, and the reply goes to Module1.Buf2Resp, then
 // Module1.OnTaskEnd (error type and code non-zero on failure). The long link is a TCP connection
 // whose frames (a header of five big-endian uint32: head length, client version, cmd id, seq,
@@ -90,7 +91,12 @@ namespace mars
             int errorType = 0, errorCode = 0;
             try
             {
-                if (!Module1.Req2Buf(null, (uint)task.taskid, null, &request, &extend, &errorCode, task.channel_select))
+                if (task.need_authed && !Module1.MakesureAuthed(null))
+                {
+                    errorType = ERROR_TYPE_LOCAL;
+                    errorCode = -1;
+                }
+                else if (!Module1.Req2Buf(null, (uint)task.taskid, null, &request, &extend, &errorCode, task.channel_select))
                 {
                     errorType = ERROR_TYPE_LOCAL;
                     errorCode = errorCode != 0 ? errorCode : -1;

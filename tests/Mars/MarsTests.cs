@@ -34,6 +34,7 @@ namespace Tests.Mars
             var accept = mLongLink.AcceptTcpClientAsync();
             Assert.True(accept.Wait(5000));
             mPeer = accept.Result;
+            MarsService.IsLoginAuthed = true;
         }
 
         public void Dispose()
@@ -98,6 +99,19 @@ namespace Tests.Mars
             Assert.False(refused.IsSuccess);
             Assert.Equal(ErrorType.ERROR_BIZ, refused.Error.ErrorType);
             Assert.Equal("refused", refused.Error.ErrorMsg);
+        }
+
+        [Fact]
+        public async Task ARequestThatNeedsLoginIsSentOnlyOnceLoggedIn()
+        {
+            Start(r => Task.FromResult(ReportFunction.Answer(r)));
+            MarsService.IsLoginAuthed = false;
+            var refused = await new ReportFunction(new ActionMessageRequest { Uid = "u" }, 0).Execute<ActionMessageReply>();
+            Assert.False(refused.IsSuccess);
+            Assert.Empty(mShortLink.Received);
+
+            MarsService.IsLoginAuthed = true;
+            Assert.True((await new ReportFunction(new ActionMessageRequest { Uid = "u" }, 0).Execute<ActionMessageReply>()).IsSuccess);
         }
 
         [Fact]
