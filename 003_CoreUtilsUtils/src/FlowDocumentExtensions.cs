@@ -18,9 +18,9 @@ namespace CoreUtils.Utils
                  position != null && position.CompareTo(doc.ContentEnd) <= 0;
                  position = position.GetNextContextPosition(LogicalDirection.Forward))
             {
-                // Only element starts are yielded, so each Run and Paragraph appears once, in
-                // document order. A Paragraph's entry comes before its child Runs.
-                if (position.GetPointerContext(LogicalDirection.Forward) == TextPointerContext.ElementStart)
+                // Only element ends are yielded, so each Run and Paragraph appears once, in the
+                // order of their ends. A Paragraph's entry comes after its child Runs.
+                if (position.GetPointerContext(LogicalDirection.Forward) == TextPointerContext.ElementEnd)
                 {
                     if (position.Parent is Run run)
                     {
@@ -59,7 +59,7 @@ namespace CoreUtils.Utils
                 {
                     // The offsets must match GetText character for character. Each Run adds its
                     // text length, and each Paragraph adds Environment.NewLine (2 on Windows). For
-                    // example, paragraph, "ab", paragraph, "c" places "ab" at 2..3 and "c" at 6.
+                    // example, "ab", paragraph, "c", paragraph places "ab" at 0..1 and "c" at 4.
                     int length = run.Text.Length;
                     format.SetFontFamily(run.FontFamily, offset, length);
                     format.SetFontStyle(run.FontStyle, offset, length);
