@@ -54,6 +54,20 @@ namespace Tests.LibCore
         }
 
         [Fact]
+        public async Task WithNoServerAddressConfiguredALookupGivesNothing()
+        {
+            NetworkConfigure.HttpDnsIp = new[] { "dns.example" };
+            try
+            {
+                Assert.Null(await new HttpDNS().GetIp("d.example"));
+            }
+            finally
+            {
+                NetworkConfigure.HttpDnsIp = Servers;
+            }
+        }
+
+        [Fact]
         public async Task AFailingServerMovesToTheNextOne()
         {
             using var first = Dns("127.0.0.1", (host, n) => new LocalServer.Response { Status = 500 });

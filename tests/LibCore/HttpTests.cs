@@ -1,8 +1,11 @@
 using System.Net;
+using System.Net.Http;
 using System.Text;
 using Google.Protobuf;
 using LibCore;
 using LibCore.Network;
+using LibCore.Network.Parser;
+using LibCore.Network.TaskListener;
 using MagicReporter;
 using Pb;
 
@@ -119,6 +122,60 @@ namespace Tests.LibCore
             Assert.Equal("GET /get", result.Response);
         }
 
+        private class HostCall : HttpFunction<string>
+        {
+            private readonly string mHost;
+            public HostCall(string host) : base("x") { mHost = host; }
+            public override string GetHost() => mHost;
+        }
+
+        /// <summary>
+        /// Holds the localhost request at its start until the other request has started.
+        /// </summary>
+        private class SlowStart : INetTaskListener
+        {
+            public readonly ManualResetEventSlim Held = new ManualResetEventSlim(), OtherStarted = new ManualResetEventSlim();
+
+            public void onTaskStart(INetTask task)
+            {
+                if (task.GetHost() != "localhost") { OtherStarted.Set(); return; }
+                Held.Set();
+                OtherStarted.Wait(5000);
+            }
+
+            public void onTaskDone<T>(T respMsg) { }
+        }
+
+        [Fact]
+        public async Task OverlappingRequestsForTwoHostsEachSendTheirOwnHostHeader()
+        {
+            using var server = Serve(r => LocalServer.Response.Text(r.Headers["Host"]));
+            var transporter = new HttpTransporter();
+            var listener = new SlowStart();
+            transporter.AddTaskListener(listener);
+
+            var held = Task.Run(() => transporter.Read<string>(new HostCall("localhost")));
+            Assert.True(listener.Held.Wait(5000));
+            var other = await transporter.Read<string>(new HostCall("127.0.0.1"));
+            Assert.Equal("127.0.0.1", other.Response);
+            Assert.Equal("localhost", (await held).Response);
+        }
+
+        private class DroppedContent : HttpContent
+        {
+            protected override Task SerializeToStreamAsync(Stream stream, TransportContext context) => throw new IOException("connection dropped");
+            protected override bool TryComputeLength(out long length) { length = 0; return false; }
+        }
+
+        [Fact]
+        public void ABodyThatCannotBeReadFailsTheResult()
+        {
+            var result = new NetworkResult<string>();
+            new ParseHttpRspForString().ParseResponse(result, new HttpResponseMessage(HttpStatusCode.OK) { Content = new DroppedContent() });
+            Assert.False(result.IsSuccess);
+            Assert.Equal(ErrorType.ERROR_DECODE_DATA, result.Error.ErrorType);
+        }
+
         [Fact]
         public async Task FailuresComeBackAsErrors()
         {
@@ -198,6 +255,28 @@ namespace Tests.LibCore
             status = 200;
             await new HttpFunction<string>("x").Execute<string>();
             Assert.InRange(skew(), offset - 2000, offset + 2000);
+        }
+
+        [Fact]
+        public async Task OverlappingRequestsEachMeasureFromTheirOwnSend()
+        {
+            var clock = new TimeCalculator();
+            long offset = 3600 * 1000;
+            Func<long> now = () => DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
+            async Task Exchange(int startAfterMs)
+            {
+                await Task.Delay(startAfterMs);
+                clock.onStartSendMessage(new HttpFunction<string>("x"));
+                var received = (now() + offset).ToString();
+                await Task.Delay(600);
+                var reply = new HttpResponseMessage(HttpStatusCode.OK);
+                reply.Headers.Add("X-rec-tm", received);
+                reply.Headers.Add("X-pro-tm", (now() + offset).ToString());
+                clock.onRecvedRespMessage(reply);
+            }
+
+            await Task.WhenAll(Exchange(0), Exchange(400));
+            Assert.InRange(clock.CurrentTimeMillisecs - now() - offset, -100, 100);
         }
     }
 }

@@ -237,7 +237,8 @@ namespace LibCore
 		{
 			try
 			{
-				var _str = new StreamReader(GetChannelNameFilePath(), System.Text.Encoding.UTF8).ReadToEnd();
+				using var _reader = new StreamReader(GetChannelNameFilePath(), System.Text.Encoding.UTF8);
+				var _str = _reader.ReadToEnd();
 				var _str1 = _str.Replace("\r\n", "");
 				var _str2 = _str1.Replace(" ", "");
 				return _str2;

@@ -56,6 +56,10 @@ namespace LibCore.Network
         /// 第一次检查完所有域名状态
         /// </summary>
         bool FinishCheckAll = false;
+        /// <summary>
+        /// Guards changes of the working domain.
+        /// </summary>
+        readonly object WorkingDomainLock = new object();
 
         private string WorkingDomainName
         {
@@ -141,9 +145,7 @@ namespace LibCore.Network
         /// <param name="newName"></param>
         public void SetWorkingDomainName(string newName)
         {
-            // Locks on the current string instance, which changes on every assignment, so two
-            // callers can hold different locks at once.
-            lock (WorkingDomainName)
+            lock (WorkingDomainLock)
             {
                 if (!WorkingDomainName.Equals(newName))
                 {

@@ -119,11 +119,11 @@ namespace LibCore.Network
                 if (data.ttl <= curTime)
                 {
                     //强制刷新
-                    _ = QuerryIp(host, ALiYunServerIp[0]);
+                    _ = QuerryIp(host, ALiYunServerIp.FirstOrDefault());
                 }
                 return data.IpList;
             }
-            var result = await this.QuerryIp(host, ALiYunServerIp[0]);
+            var result = await this.QuerryIp(host, ALiYunServerIp.FirstOrDefault());
             if (result != null && result.Response != null)
             {
                 return result.Response.IpList;
@@ -223,8 +223,12 @@ namespace LibCore.Network
                 {
                     return;
                 }
-                HostDic[host].IpList.Remove(ip);
-                HostDic[host].IpList.Insert(0, ip);
+                // A reordered copy replaces the list, so lists already handed out by GetIp stay
+                // unchanged while their callers walk them.
+                var ipList = new List<string>(HostDic[host].IpList);
+                ipList.Remove(ip);
+                ipList.Insert(0, ip);
+                HostDic[host].IpList = ipList;
             }
             finally
             {

@@ -67,13 +67,9 @@ namespace LibCore.Network
         {
             bool use_http_dns = CoreValue.Instance.UseHttpDns == 1;
             string uri = string.Format("{0}{1}:{2}{3}", netTask.GetHostScheme(), ip, netTask.GetHostPort(), netTask.GetCgiPath());
+            // The Host header is set on each request, so requests for other hosts on the shared
+            // client keep their own.
             string host = netTask.GetHost();
-            // Changing DefaultRequestHeaders affects every request on the shared client, including
-            // ones in flight on other threads.
-            if (host != client.DefaultRequestHeaders.Host)
-            {
-                client.DefaultRequestHeaders.Host = host;
-            }
             try
             {
                 doTaskStart(netTask);
@@ -84,7 +80,7 @@ namespace LibCore.Network
                 {
                     try
                     {
-                        responseMsg = await client.GetAsync(netTask.GetParams() == null ? uri : uri + CoreUtils.Utils.HttpUtils.BuildQuerystring(netTask.GetParams()));
+                        responseMsg = await client.SendAsync(new HttpRequestMessage(HttpMethod.Get, netTask.GetParams() == null ? uri : uri + CoreUtils.Utils.HttpUtils.BuildQuerystring(netTask.GetParams())) { Headers = { Host = host } });
 
                     }
                     catch (Exception e)
@@ -128,7 +124,7 @@ namespace LibCore.Network
 
                     try
                     {
-                        responseMsg = await client.PostAsync(uri, content);
+                        responseMsg = await client.SendAsync(new HttpRequestMessage(HttpMethod.Post, uri) { Content = content, Headers = { Host = host } });
                     }
                     catch (Exception e)
                     {

@@ -79,7 +79,7 @@ namespace LibCore.Network
 		/// </summary>
 		static NetworkError()
 		{
-			RegisterErrorMsg(ERROR_CODE_UNKNOWED, "请求超时");
+			RegisterErrorMsg(ERROR_CODE_UNKNOWED, "未知错误");
 			RegisterErrorMsg(ERROR_CODE_TIMEOUT, "请求超时");
 
 			RegisterErrorTypeMsg(ErrorType.ERROR_NETWORK, "网络错误");

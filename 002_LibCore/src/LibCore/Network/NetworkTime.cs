@@ -33,8 +33,8 @@ namespace LibCore.Network
         {
             get
             {
-                // The synced value has Unspecified kind, which ToLocalTime treats as UTC. The
-                // unsynced DateTime.Now is already local.
+                // Both values are UTC. The synced one has Unspecified kind, which ToLocalTime
+                // treats as UTC.
                 return mCalculator.CurrentTime.ToLocalTime();
             }
         }

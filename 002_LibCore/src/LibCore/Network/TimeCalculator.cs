@@ -1,14 +1,16 @@
 using LibCore.Network;
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Linq;
 using System.Net.Http;
+using System.Threading;
 
 namespace LibCore.Network
 {
     /// <summary>
     /// Estimates the server clock from a request/response pair. After that it advances the clock
-    /// with Environment.TickCount, so the device clock no longer matters.
+    /// with the system's monotonic tick counter, so the device clock no longer matters.
     /// </summary>
     public class TimeCalculator
     {
@@ -38,7 +40,11 @@ namespace LibCore.Network
 
         private const string HEADER_RECEIVE_TIME = "X-rec-tm" ;
 
-        private long mReqTime;
+        /// <summary>
+        /// Send time of the request on the current async flow, so overlapping requests each
+        /// measure from their own send.
+        /// </summary>
+        private readonly AsyncLocal<long> mReqTime = new AsyncLocal<long>();
 
         private long mReceiveTime;
 
@@ -59,10 +65,9 @@ namespace LibCore.Network
             }
             //设置请求时间戳
             DateTime now = DateTime.UtcNow;
-            mReqTime = currentLocalTimeMillis(now);
-            Log.L.debug(TAG, $"ReqTime {now.ToString()}.{now.Millisecond} Millsecs={mReqTime}");
-            // Both timing headers go out as "0". mReqTime is a single field, so overlapping
-            // requests measure from the latest send.
+            mReqTime.Value = currentLocalTimeMillis(now);
+            Log.L.debug(TAG, $"ReqTime {now.ToString()}.{now.Millisecond} Millsecs={mReqTime.Value}");
+            // Both timing headers go out as "0".
             headers[HEADER_PROCESS_TIME] = "0";
             headers[HEADER_RECEIVE_TIME] = "0";
         }
@@ -108,16 +113,14 @@ namespace LibCore.Network
 		 * 根据Client发起请求的时间、Server接受请求的时间、处理完的时间和Client收到响应的时间来计算时间差
 		 */
         private void calculate() {
-            // Environment.TickCount is an int of milliseconds since boot. It wraps to negative
-            // after about 24.9 days.
-            long sysTime = Environment.TickCount;
+            long sysTime = BootTimeMillis;
 			//if time cost from local boot >30min, we must synchronize server time.
 			if (sysTime - mLastResponseTime >= CALCULATE_REFRESH_MS) {
                 mLastResponseRTT = 1600;
                 mLastResponseTime = sysTime;
             }
 
-            long rtt = mTouchTime - mReqTime;
+            long rtt = mTouchTime - mReqTime.Value;
             Log.L.debug(TAG, "calculate rtt " + rtt );
 
             // A sample is kept only if it is no slower than the best since the last reset and at
@@ -129,7 +132,7 @@ namespace LibCore.Network
 
             // Offset = ((rec - req) + (pro - touch)) / 2. For example, req 1000, rec 5100, pro
             // 5200, touch 1300 give (4100 + 3900) / 2 = 4000, and server time 1300 + 4000 = 5300.
-            long diffTime = (mReceiveTime - mReqTime - (mTouchTime - mProcessTime)) / 2;
+            long diffTime = (mReceiveTime - mReqTime.Value - (mTouchTime - mProcessTime)) / 2;
 
             DateTime dtr = new DateTime(1970, 1, 1, 0, 0, 0, 0) + TimeSpan.FromMilliseconds(this.mReceiveTime);
             DateTime dts = new DateTime(1970, 1, 1, 0, 0, 0, 0) + TimeSpan.FromMilliseconds(this.mTouchTime + diffTime);
@@ -145,7 +148,7 @@ namespace LibCore.Network
             mServerTime = serverTime;
             // Server time is pinned to this tick count. CurrentTimeMillisecs adds the ticks
             // elapsed since then.
-            mBaseBootTime = Environment.TickCount;
+            mBaseBootTime = BootTimeMillis;
         }
 
         public long CurrentTimeMillisecs
@@ -158,7 +161,7 @@ namespace LibCore.Network
                     return currentLocalTimeMillis(DateTime.UtcNow);
                 }
 
-                return (mServerTime + (Environment.TickCount - mBaseBootTime));
+                return (mServerTime + (BootTimeMillis - mBaseBootTime));
             }
         }
 
@@ -168,12 +171,18 @@ namespace LibCore.Network
             {
                 if (mServerTime == 0)
                 {
-                    return DateTime.Now;
+                    return DateTime.UtcNow;
                 }
                 DateTime dt = new DateTime(1970, 1, 1, 0, 0, 0, 0) + TimeSpan.FromMilliseconds(CurrentTimeMillisecs);
                 return dt;
             }
         }
+
+        /// <summary>
+        /// Milliseconds of the monotonic high-resolution counter, as a long. Environment.TickCount
+        /// is an int and wraps to negative after about 24.9 days.
+        /// </summary>
+        private static long BootTimeMillis => Stopwatch.GetTimestamp() * 1000 / Stopwatch.Frequency;
 
         private long currentLocalTimeMillis(DateTime localTime) {
             DateTime time1970 = new DateTime(1970, 1, 1, 0, 0, 0, 0);

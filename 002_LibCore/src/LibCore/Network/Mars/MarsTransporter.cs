@@ -147,7 +147,7 @@ namespace LibCore.Network.Mars
             SemaphoreSlim signal = new SemaphoreSlim(0, 1);
             NetworkResult<TResponse> networkResult = new NetworkResult<TResponse>();
             networkResult.IsSuccess = false;
-            // Preset error -2 stays in place if the wait times out before completion.
+            // Preset error -2. A timed-out wait returns a fresh result with the same error.
             networkResult.Error = new NetworkError(ErrorType.ERROR_NETWORK, -2);
 
             // The handler is attached before doTask so a fast completion is not missed.
@@ -169,7 +169,11 @@ namespace LibCore.Network.Mars
             MarsTaskMgr.doTask(marsTask);
 
             //只要等待10s就超时
-            await signal.WaitAsync(MARS_TIMEOUT);
+            if (!await signal.WaitAsync(MARS_TIMEOUT))
+            {
+                // A late completion fills the abandoned result, not the one handed back.
+                return new NetworkResult<TResponse>() { IsSuccess = false, Error = new NetworkError(ErrorType.ERROR_NETWORK, -2) };
+            }
 
             return networkResult;
         }

@@ -45,9 +45,8 @@ namespace LibCore.Network.Parser
                     }
                     catch(System.Exception ex)
                     {
-                        // A decode failure only logs here; Error keeps whatever the caller set
-                        // before.
                         Log.L.error(TAG, "ParseResponse error" + ex);
+                        networkResult.Error = new NetworkError(ErrorType.ERROR_DECODE_DATA, (int)-1);
                     }
                 }
                 else

@@ -30,8 +30,9 @@ namespace LibCore.Network.Parser
             }
             catch (Exception ex)
             {
-                // Exceptions are only logged, leaving IsSuccess and Error as they were.
                 Log.L.error(this, $"ParseResponse failed. Exception={ex} result={result}");
+                networkResult.IsSuccess = false;
+                networkResult.Error = new NetworkError(ErrorType.ERROR_DECODE_DATA, (int)-1);
             }
         }
 
