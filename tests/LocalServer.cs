@@ -40,6 +40,9 @@ namespace Tests
 
         static LocalServer()
         {
+            // Mono runs HTTP I/O on the worker pool, and the library's blocking downloads hold
+            // pool threads while they wait, so a cold pool on a small machine can starve.
+            ThreadPool.SetMinThreads(16, 16);
             // Mono trusts the test certificate, which the library's HTTPS requests meet on these
             // servers, once it is in the user's Mono certificate store.
             var sync = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("cert-sync", "--quiet --user \"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "cert.pem") + "\"") { UseShellExecute = false });
@@ -93,7 +96,8 @@ namespace Tests
                     var request = await ReadRequest(stream);
                     lock (mRequests) mRequests.Add(request);
                     var response = await mHandler(request);
-                    var head = new StringBuilder($"HTTP/1.1 {response.Status} X\r\nContent-Length: {response.Body.Length}\r\nConnection: close\r\n");
+                    var head = new StringBuilder($"HTTP/1.1 {response.Status} X\r\nConnection: close\r\n");
+                    if (!response.Headers.ContainsKey("Transfer-Encoding")) head.Append($"Content-Length: {response.Body.Length}\r\n");
                     foreach (var header in response.Headers) head.Append($"{header.Key}: {header.Value}\r\n");
                     var bytes = Encoding.ASCII.GetBytes(head.Append("\r\n").ToString()).Concat(response.Body).ToArray();
                     await stream.WriteAsync(bytes, 0, bytes.Length);

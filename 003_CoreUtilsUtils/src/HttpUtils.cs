@@ -17,10 +17,10 @@ namespace CoreUtils.Utils
             List<string> items = new List<string>();
 
             foreach (var keyValuePair in querystringParams)
-                items.Add(keyValuePair.Key + "=" + keyValuePair.Value);
+                items.Add(Uri.EscapeDataString(keyValuePair.Key) + "=" + Uri.EscapeDataString(keyValuePair.Value));
 
 
-            // Keys and values are not URL-encoded. An empty dictionary still yields "?".
+            // Keys and values are URL-encoded. An empty dictionary still yields "?".
             return "?" + String.Join("&", items);
         }
 
@@ -162,12 +162,14 @@ namespace CoreUtils.Utils
             {
                 try
                 {
-                    // This retries every 10 ms until the open succeeds, with no limit, so a path
-                    // that stays locked never returns.
+                    // While the file exists but cannot be opened, for example while another
+                    // stream holds it, this retries every 10 ms with no limit, so a path that
+                    // stays locked never returns. Other failures, such as a missing folder or no
+                    // access, are thrown.
                     fileStream = new FileStream(dstFilePath, FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.Read);
                     break;
                 }
-                catch (Exception)
+                catch (IOException) when (File.Exists(dstFilePath))
                 {
                     await Task.Delay(10);
                 }
@@ -199,8 +201,7 @@ namespace CoreUtils.Utils
             {
                 while (!await TryWaitOne(s, 100)){ };
                 using FileStream fileStream = new FileStream(dstFilePath, FileMode.OpenOrCreate);
-                // A non-empty file is treated as already downloaded and returned as-is. A partly
-                // written file from an earlier failure is also returned.
+                // A non-empty file is treated as already downloaded and returned as-is.
                 if (fileStream.Length > 0)
                 {
                     fileStream.Dispose();
@@ -220,8 +221,9 @@ namespace CoreUtils.Utils
 
                 if (!result || !fileStream.CanRead)
                 {
-                    // A failed download leaves the created, possibly empty, file on disk. Only the
-                    // return value signals failure.
+                    // A failed download leaves the created file on disk, emptied so that the next
+                    // call fetches it again instead of returning a partial file.
+                    fileStream.SetLength(0);
                     dstFilePath = "";
                     Log.L.error($"Image: Download file Failed Uri=" + uri);
                 }

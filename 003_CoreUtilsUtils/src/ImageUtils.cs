@@ -58,7 +58,7 @@ namespace CoreUtils.Utils
         public static byte[] CompressionImage(string filePath, long quality)
         {
             if(filePath == "") { return null; }
-            FileStream fs = File.OpenRead(filePath);
+            using FileStream fs = File.OpenRead(filePath);
             using(Image img = Image.FromStream(fs))
             using(Bitmap btm = new Bitmap(img))
             {
@@ -208,7 +208,7 @@ namespace CoreUtils.Utils
         public static void MakeThumbnail(string originalImagePath, string thumbnailPath,
                     int width, int height, string mode)
         {
-            Image originalImage = Image.FromFile(originalImagePath);
+            using Image originalImage = Image.FromFile(originalImagePath);
 
             int towidth = width;
             int toheight = height;
@@ -355,7 +355,7 @@ namespace CoreUtils.Utils
                 var bytes = File.ReadAllBytes(path);
                 using(Stream ms = new MemoryStream(bytes))
                 {
-                    Image img = Image.FromStream(ms);
+                    using Image img = Image.FromStream(ms);
                     return img.RawFormat.Equals(ImageFormat.Jpeg)
                            || img.RawFormat.Equals(ImageFormat.Png)
                            || img.RawFormat.Equals(ImageFormat.Bmp)
@@ -384,7 +384,8 @@ namespace CoreUtils.Utils
                 if(stream != null && stream.Length > 0)
                 {
                     stream.Position = 0;//设置当前流中的位置！
-                    using(BinaryReader br = new BinaryReader(stream))
+                    // leaveOpen keeps the image's own stream usable after the read.
+                    using(BinaryReader br = new BinaryReader(stream, System.Text.Encoding.UTF8, true))
                     {
                         byteArr = br.ReadBytes((int)stream.Length);
                     }
@@ -528,7 +529,8 @@ namespace CoreUtils.Utils
         {
             try
             {
-                return CreateBitmapFromUri(filePathName, false);
+                // CreateBitmapFromUri returns null on failure, which also leads to the retry.
+                return CreateBitmapFromUri(filePathName, false) ?? CreateBitmapFromUri(filePathName, true);
             }
             catch(Exception ex)
             {
@@ -638,7 +640,7 @@ namespace CoreUtils.Utils
         {
             try
             {
-                Image img = Image.FromFile(pPath);
+                using Image img = Image.FromFile(pPath);
                 FrameDimension fd = new FrameDimension(img.FrameDimensionsList[0]);
                 return img.GetFrameCount(fd);
             }
@@ -653,7 +655,7 @@ namespace CoreUtils.Utils
         {
             try
             {
-                Image pImg = Image.FromFile(pPath);
+                using Image pImg = Image.FromFile(pPath);
                 FrameDimension fd = new FrameDimension(pImg.FrameDimensionsList[0]);
                 int fc = pImg.GetFrameCount(fd);
                 for(int i = 0; i < fc; i++)

@@ -34,7 +34,9 @@ namespace CoreUtils.Utils
                         new Uri(icon_path, UriKind.RelativeOrAbsolute))?.Stream;
                     if (tmp_stream != null)
                     {
-                        icon = new System.Drawing.Bitmap(tmp_stream);
+                        // A copy, since a Bitmap read from a stream needs that stream while it is
+                        // drawn, and the stream is closed below.
+                        using (var loaded = new System.Drawing.Bitmap(tmp_stream)) icon = new System.Drawing.Bitmap(loaded);
                         tmp_stream.Close();
                         tmp_stream.Dispose();
                     }

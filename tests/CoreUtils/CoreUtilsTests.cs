@@ -103,6 +103,39 @@ namespace Tests.CoreUtils
         }
 
         [Fact]
+        public async Task ADownloadCutOffMidwayIsFetchedAgainNextTime()
+        {
+            // A chunk of ten bytes announced, four sent, then the connection closes.
+            bool cut = true;
+            using var server = new LocalServer(r => cut
+                ? new LocalServer.Response { Headers = { { "Transfer-Encoding", "chunked" } }, Body = Encoding.UTF8.GetBytes("a\r\ncont") }
+                : LocalServer.Response.Text("content"));
+            using var dir = new TempDir();
+            var path = dir.File("cut.txt");
+            Assert.Equal("", await HttpUtils.DownloadFileAsync(server.Url + "/file", path));
+            cut = false;
+            Assert.Equal(path, await HttpUtils.DownloadFileAsync(server.Url + "/file", path));
+            Assert.Equal("content", File.ReadAllText(path));
+        }
+
+        [Fact]
+        public async Task OpeningWaitsWhileTheFileIsHeldAndFailsForAMissingFolder()
+        {
+            using var dir = new TempDir();
+            var path = dir.File("held.txt", "x");
+            var held = new FileStream(path, FileMode.Open, FileAccess.ReadWrite, FileShare.None);
+            var open = HttpUtils.TryOpenFileAsync(path);
+            await Task.Delay(200);
+            Assert.False(open.IsCompleted);
+            held.Dispose();
+            (await open).Dispose();
+
+            var missing = HttpUtils.TryOpenFileAsync(dir.File("none/a.txt"));
+            Assert.Same(missing, await Task.WhenAny(missing, Task.Delay(5000)));
+            await Assert.ThrowsAsync<DirectoryNotFoundException>(() => missing);
+        }
+
+        [Fact]
         public async Task TwoCallersOfOnePathBothGetItAndItIsFetchedOnce()
         {
             using var server = new LocalServer(r => { Thread.Sleep(300); return Serve(r); });
