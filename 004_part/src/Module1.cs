@@ -2228,7 +2228,8 @@ internal unsafe static partial class Module1
 
     internal static std.tv* GetMapBegin(std.tu* p, std.tv* r)
     {
-        *(int*)r = *(int*)p;
+        // begin is the head's left node, the smallest entry; the head itself is end.
+        *(int*)r = *(int*)(*(int*)p);
         return r;
     }
 
@@ -2535,7 +2536,7 @@ internal unsafe static partial class Module1
             {
                 ary(p, 1U);
             }
-            bkv((std.lp*)p, (std.cx*)(*(int*)((nint)p + 4)), _Val);
+            bku((std.lp*)p, (std.cx*)(*(int*)((nint)p + 4)), _Val);
             *(int*)((nint)p + 4) += 24;
         }
     }
@@ -3119,9 +3120,9 @@ internal unsafe static partial class Module1
                         catch (OutOfMemoryException)
                         {
                             // If the larger reallocation throws OutOfMemoryException, a smaller
-                            // one is tried. If that also throws, the outer handler leaves
-                            // registered null and -1 is returned.
-                            IntPtr value4 = new IntPtr(unchecked((int)(*__pexit_list_size * 4U + 8U)));
+                            // one of four more entries (16 bytes) is tried. If that also throws,
+                            // the outer handler leaves registered null and -1 is returned.
+                            IntPtr value4 = new IntPtr(unchecked((int)(*__pexit_list_size * 4U + 16U)));
                             IntPtr value5 = new IntPtr(ptr);
                             IntPtr intPtr3 = Marshal.ReAllocHGlobal(value5, value4);
                             ptr2 = (delegate*<void>*)((nint)intPtr3.ToPointer() - (nint)ptr + (nint)ptr2);
