@@ -41,7 +41,7 @@ namespace MagicReporter
         [System.Diagnostics.DebuggerNonUserCode]
         [System.CodeDom.Compiler.GeneratedCode("protoc", null)]
         public static Google.Protobuf.Reflection.MessageDescriptor Descriptor {
-            get { return ReportReflection.Descriptor.MessageTypes[CustomJsonFieldNumber]; }
+            get { return ReportReflection.Descriptor.MessageTypes[10]; }
         }
 
         [System.Diagnostics.DebuggerNonUserCode]
@@ -303,7 +303,7 @@ namespace MagicReporter
         [System.CodeDom.Compiler.GeneratedCode("protoc", null)]
         void Google.Protobuf.IBufferMessage.InternalWriteTo(ref Google.Protobuf.WriteContext output) {
             if (Uid.Length != 0) {
-                output.WriteRawTag((byte) CustomJsonFieldNumber);
+                output.WriteRawTag(10);
                 output.WriteString(Uid);
             }
 
