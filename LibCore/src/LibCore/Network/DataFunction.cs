@@ -128,7 +128,7 @@ namespace LibCore.Network
 
 		public virtual int GetChannel()
 		{
-			return 2;
+			return (int)CgiChannelType.CgiChannelType_LongConn;
 		}
 
 		public virtual byte[] GetRequestBody()

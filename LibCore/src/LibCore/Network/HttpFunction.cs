@@ -25,7 +25,7 @@ namespace LibCore.Network
 
         public override int GetChannel()
         {
-            return 1;
+            return (int)CgiChannelType.CgiChannelType_ShortConn;
         }
 
         public override bool NeedAuthed()

@@ -146,7 +146,7 @@ namespace LibCore.Network
                     else
                     {
                         result.IsSuccess = false;
-                        result.Error = new NetworkError(ErrorType.ERROR_NETWORK, -2);
+                        result.Error = new NetworkError(ErrorType.ERROR_NETWORK, NetworkError.ERROR_CODE_TIMEOUT);
                         return result;
                     }
                 }
@@ -165,7 +165,7 @@ namespace LibCore.Network
                     else
                     {
                         result.IsSuccess = false;
-                        result.Error = new NetworkError(ErrorType.ERROR_NETWORK, -2);
+                        result.Error = new NetworkError(ErrorType.ERROR_NETWORK, NetworkError.ERROR_CODE_TIMEOUT);
                         Log.L.error($"FunctionType={netTask.GetType().ToString()} HttpTransporter错误：{e}");
                     }
                 }
@@ -190,7 +190,7 @@ namespace LibCore.Network
                 }
                 var result = new NetworkResult<TResponse>();
                 result.IsSuccess = false;
-                result.Error = new NetworkError(ErrorType.ERROR_NETWORK, -2);
+                result.Error = new NetworkError(ErrorType.ERROR_NETWORK, NetworkError.ERROR_CODE_TIMEOUT);
                 result.Error.ErrorMsg = errmsg;
                 return result;
             }
@@ -199,7 +199,7 @@ namespace LibCore.Network
                 Log.L.error("Catched Exception for Func=" + netTask.GetType().ToString() + " Exception=" + e.ToString());
                 var result = new NetworkResult<TResponse>();
                 result.IsSuccess = false;
-                result.Error = new NetworkError(ErrorType.ERROR_NETWORK, -2);
+                result.Error = new NetworkError(ErrorType.ERROR_NETWORK, NetworkError.ERROR_CODE_TIMEOUT);
                 result.Error.ErrorMsg = e.Message;
                 return result;
             }
@@ -222,7 +222,7 @@ namespace LibCore.Network
             if (string.IsNullOrEmpty(ip))
             {
                 Log.L.info("IP轮询结束");
-                return new NetworkResult<TResponse>() { IsSuccess = false, Error = new NetworkError(ErrorType.ERROR_NETWORK, -2) };
+                return new NetworkResult<TResponse>() { IsSuccess = false, Error = new NetworkError(ErrorType.ERROR_NETWORK, NetworkError.ERROR_CODE_TIMEOUT) };
             }
             return await NetWork<TResponse>(netTask, ip, IpList);
         }

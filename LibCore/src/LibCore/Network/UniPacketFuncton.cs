@@ -34,7 +34,7 @@ namespace LibCore.Network
 		{
 			// Channel 1 goes over HTTP and every other channel over Mars. GetParser makes the same
 			// test, so the parser always matches the transport.
-			if(this.GetChannel() == 1) {
+			if(this.GetChannel() == (int)CgiChannelType.CgiChannelType_ShortConn) {
 				return false;
 			}
 			return true;

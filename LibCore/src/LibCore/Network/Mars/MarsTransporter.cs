@@ -148,7 +148,7 @@ namespace LibCore.Network.Mars
             NetworkResult<TResponse> networkResult = new NetworkResult<TResponse>();
             networkResult.IsSuccess = false;
             // Preset error -2. A timed-out wait returns a fresh result with the same error.
-            networkResult.Error = new NetworkError(ErrorType.ERROR_NETWORK, -2);
+            networkResult.Error = new NetworkError(ErrorType.ERROR_NETWORK, NetworkError.ERROR_CODE_TIMEOUT);
 
             // The handler is attached before doTask so a fast completion is not missed.
             marsTask.OnTaskCompeletedHandler += () =>
@@ -172,7 +172,7 @@ namespace LibCore.Network.Mars
             if (!await signal.WaitAsync(MARS_TIMEOUT))
             {
                 // A late completion fills the abandoned result, not the one handed back.
-                return new NetworkResult<TResponse>() { IsSuccess = false, Error = new NetworkError(ErrorType.ERROR_NETWORK, -2) };
+                return new NetworkResult<TResponse>() { IsSuccess = false, Error = new NetworkError(ErrorType.ERROR_NETWORK, NetworkError.ERROR_CODE_TIMEOUT) };
             }
 
             return networkResult;

@@ -46,7 +46,7 @@ namespace LibCore.Network.Parser
                     catch(System.Exception ex)
                     {
                         Log.L.error(TAG, "ParseResponse error" + ex);
-                        networkResult.Error = new NetworkError(ErrorType.ERROR_DECODE_DATA, (int)-1);
+                        networkResult.Error = new NetworkError(ErrorType.ERROR_DECODE_DATA, NetworkError.ERROR_CODE_UNKNOWED);
                     }
                 }
                 else

@@ -36,7 +36,7 @@ namespace LibCore.Network.Parser
         {
             networkResult.IsSuccess = false;
             // -1 marks a local decode failure, not a server code.
-            networkResult.Error = new NetworkError(ErrorType.ERROR_DECODE_DATA, (int)-1);
+            networkResult.Error = new NetworkError(ErrorType.ERROR_DECODE_DATA, NetworkError.ERROR_CODE_UNKNOWED);
         }
     }
 }

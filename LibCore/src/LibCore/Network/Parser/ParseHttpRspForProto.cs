@@ -36,12 +36,12 @@ namespace LibCore.Network.Parser
                 catch (Exception ex)
                 {
                     Log.L.error(TAG, "ParseResponse error" + ex);
-                    networkResult.Error = new NetworkError(ErrorType.ERROR_DECODE_DATA, (int)-1);
+                    networkResult.Error = new NetworkError(ErrorType.ERROR_DECODE_DATA, NetworkError.ERROR_CODE_UNKNOWED);
                 }
             }
             else
             {
-                networkResult.Error = new NetworkError(ErrorType.ERROR_NETWORK, (int)-1);
+                networkResult.Error = new NetworkError(ErrorType.ERROR_NETWORK, NetworkError.ERROR_CODE_UNKNOWED);
             }
         }
 

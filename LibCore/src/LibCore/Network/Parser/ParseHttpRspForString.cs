@@ -32,7 +32,7 @@ namespace LibCore.Network.Parser
             {
                 Log.L.error(this, $"ParseResponse failed. Exception={ex} result={result}");
                 networkResult.IsSuccess = false;
-                networkResult.Error = new NetworkError(ErrorType.ERROR_DECODE_DATA, (int)-1);
+                networkResult.Error = new NetworkError(ErrorType.ERROR_DECODE_DATA, NetworkError.ERROR_CODE_UNKNOWED);
             }
         }
 
