@@ -8,8 +8,7 @@ namespace CoreUtils.Utils
         {
             // The upper bound of Next is exclusive, so the result is in 24500–25499.
             Random ran = new Random();
-            var val = ran.Next(24500, 25500);
-            return val;
+            return ran.Next(24500, 25500);
         }
     }
 }

@@ -54,8 +54,8 @@ namespace BaseModule.Controls
                 return;
             }
 
-            var virtualToatsView = new ToastViewModel(content);
-            virtualToatsView.ShowToast(content);
+            var toastViewModel = new ToastViewModel(content);
+            toastViewModel.ShowToast(content);
         }
 
         public static async void Show(string content, object view)
@@ -68,10 +68,10 @@ namespace BaseModule.Controls
             // placement.
             Window parentViewInstance = view as Window;
 
-            ToastViewModel virtualToatsView = new ToastViewModel();
+            ToastViewModel toastViewModel = new ToastViewModel();
 
 
-            virtualToatsView.ShowToast(content, parentViewInstance);
+            toastViewModel.ShowToast(content, parentViewInstance);
         }
 
         public void GetSetPositionHandler()

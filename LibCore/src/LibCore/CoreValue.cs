@@ -225,8 +225,7 @@ namespace LibCore
 		const string _ChannelNameFileName = "PubChannel.txt";
 		private string GetChannelNameFilePath()
 		{
-			var _path = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), _ChannelNameFileName);
-			return _path;
+			return Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), _ChannelNameFileName);
 		}
 
 		/// <summary>
@@ -238,10 +237,7 @@ namespace LibCore
 			try
 			{
 				using var _reader = new StreamReader(GetChannelNameFilePath(), System.Text.Encoding.UTF8);
-				var _str = _reader.ReadToEnd();
-				var _str1 = _str.Replace("\r\n", "");
-				var _str2 = _str1.Replace(" ", "");
-				return _str2;
+				return _reader.ReadToEnd().Replace("\r\n", "").Replace(" ", "");
 			}
 			catch (Exception ex)
 			{
@@ -256,8 +252,7 @@ namespace LibCore
 		{
 			get
 			{
-				string str = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), CoreValue.APP_STORAGE_PATH);
-				return str;
+				return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), APP_STORAGE_PATH);
 			}
 		}
 
@@ -268,8 +263,7 @@ namespace LibCore
 		{
 			get
 			{
-				string str3 = Path.Combine(TempFilePath, "log");
-				return str3;
+				return Path.Combine(TempFilePath, "log");
 			}
 		}
 
@@ -280,8 +274,7 @@ namespace LibCore
 		{
 			get
 			{
-				string str3 = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "tempimage");
-				return str3;
+				return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "tempimage");
 			}
 		}
 
@@ -306,18 +299,18 @@ namespace LibCore
 
 		string GetTempFilePath()
 		{
-			string str3 = "";
+			string tempFilePath = "";
 			string tempFileTargetDriver = FileUtils.GetTempFileTargetDriver();
 			if (string.IsNullOrEmpty(tempFileTargetDriver))
 			{
-				str3 = this.AppStoragePath;
+				tempFilePath = this.AppStoragePath;
 			}
 			else
 			{
-				str3 = Path.Combine(tempFileTargetDriver, APP_TEMP_PATH);
+				tempFilePath = Path.Combine(tempFileTargetDriver, APP_TEMP_PATH);
 			}
-			Debugger.Log(0, null, str3 == null ? "" : str3);
-			return str3;
+			Debugger.Log(0, null, tempFilePath == null ? "" : tempFilePath);
+			return tempFilePath;
 		}
 
 

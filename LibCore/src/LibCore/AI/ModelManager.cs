@@ -55,12 +55,12 @@ namespace LibCore.AI
             bool ret = false;
             string url = NetworkConfigure.CDN + "/" + getModelKey;
             bool bRet = false;
-            string reqUrl = JsonConvert.SerializeObject(new{uin = CoreValue.Instance.UserID, appid = CoreValue.Instance.APPID, name = name, version = CoreValue.Instance.ModelVersion, platform = "pc", app_version = CoreValue.Instance.Version});
+            string reqBody = JsonConvert.SerializeObject(new{uin = CoreValue.Instance.UserID, appid = CoreValue.Instance.APPID, name = name, version = CoreValue.Instance.ModelVersion, platform = "pc", app_version = CoreValue.Instance.Version});
 
-            var request = HttpUtils.HttpPost(url, reqUrl, ref bRet);
+            var rspText = HttpUtils.HttpPost(url, reqBody, ref bRet);
             // JObject.Parse throws on invalid or empty text, so the rsp null check never catches a
             // bad body; the outer catch does.
-            var rsp = JObject.Parse(request);
+            var rsp = JObject.Parse(rspText);
 
             if (rsp != null && rsp["code"].ToString() == "0")
             {

@@ -81,7 +81,6 @@ namespace LibCore.Network
             auto_check_dispatcher = Dispatcher.CurrentDispatcher;
             if (backup != null && backup.Length > 0)
             {
-                BackupDomainName = null;
                 BackupDomainName = backup;
             }
             if (domains == null || domains.Length < 1)

@@ -173,8 +173,7 @@ namespace LibCore.Network
                 {
                     return DateTime.UtcNow;
                 }
-                DateTime dt = new DateTime(1970, 1, 1, 0, 0, 0, 0) + TimeSpan.FromMilliseconds(CurrentTimeMillisecs);
-                return dt;
+                return new DateTime(1970, 1, 1, 0, 0, 0, 0) + TimeSpan.FromMilliseconds(CurrentTimeMillisecs);
             }
         }
 
@@ -186,10 +185,9 @@ namespace LibCore.Network
 
         private long currentLocalTimeMillis(DateTime localTime) {
             DateTime time1970 = new DateTime(1970, 1, 1, 0, 0, 0, 0);
-            DateTime localTimeUtc = localTime;
             // Ticks are 100 ns, so dividing by 10000 gives milliseconds since 1970. The argument's
             // Kind is ignored; callers pass DateTime.UtcNow.
-            return (localTimeUtc.Ticks - time1970.Ticks) / 10000;
+            return (localTime.Ticks - time1970.Ticks) / 10000;
         }
     }
 

@@ -11,10 +11,9 @@ namespace LibCore.Network.TaskListener
         }
 
         /// <summary>
-        /// The type parameter hides System.Net.Http.HttpResponseMessage. The runtime check below
-        /// lets only real HTTP responses reach the network clock.
+        /// The runtime check below lets only real HTTP responses reach the network clock.
         /// </summary>
-        public void onTaskDone<HttpResponseMessage>(HttpResponseMessage respMsg)
+        public void onTaskDone<NetResposeRawType>(NetResposeRawType respMsg)
         {
             if(    !(respMsg is System.Net.Http.HttpResponseMessage)) {
                 return; 
