@@ -167,7 +167,7 @@ internal unsafe static partial class Module1
             // is formed.
             if (uint.MaxValue / _Sz < _Count)
             {
-                bno();
+                ThrowBadArrayNewLength();
             }
             uint num = _Count * _Sz;
             if (_Try_aligned_allocation && num >= 4096U)
@@ -178,7 +178,7 @@ internal unsafe static partial class Module1
                 uint num2 = num + 35U;
                 if (num2 <= num)
                 {
-                    bno();
+                    ThrowBadArrayNewLength();
                 }
                 uint num3 = (uint)@new(num2);
                 if (num3 == 0U)
@@ -287,7 +287,7 @@ internal unsafe static partial class Module1
         mars_boost.detail.sp_counted_base* pi = (mars_boost.detail.sp_counted_base*)(*(int*)p);
         if (pi != null)
         {
-            anc(pi);
+            ReleaseCountedBase(pi);
         }
     }
 
@@ -362,7 +362,7 @@ internal unsafe static partial class Module1
         mars_boost.detail.sp_counted_base* pi = (mars_boost.detail.sp_counted_base*)(*(int*)((nint)p + 4));
         if (pi != null)
         {
-            anc(pi);
+            ReleaseCountedBase(pi);
         }
     }
 
@@ -370,19 +370,19 @@ internal unsafe static partial class Module1
     internal static bool GetProxyInfo(mars.app.Callback* p, std.cx* _host, mars.comm.ProxyInfo* _proxy_info) => false;
 
     /// <summary>
-    /// Fills outArray with one element per managed string. apz runs before inArray is read, and aqb
+    /// Fills outArray with one element per managed string. ClearStringVector runs before inArray is read, and ResizeStringVector
     /// is passed the length. Each string is then written to the 24-byte slot at index i, counted
-    /// from the first pointer, so aqb must leave at least inArray.Length elements in place. A null
-    /// inArray throws NullReferenceException at Length, after apz has already run.
+    /// from the first pointer, so ResizeStringVector must leave at least inArray.Length elements in place. A null
+    /// inArray throws NullReferenceException at Length, after ClearStringVector has already run.
     /// </summary>
     internal static void _FillStdStrArray(std.el* outArray, string[] inArray)
     {
-        apz(outArray);
-        aqb(outArray, (uint)inArray.Length);
+        ClearStringVector(outArray);
+        ResizeStringVector(outArray, (uint)inArray.Length);
         for (uint i = 0U; i < (uint)inArray.Length; i += 1U)
         {
             string text = inArray[(int)i];
-            bsf(*(int*)outArray + (int)(i * 24U), text);
+            AssignManagedString(*(int*)outArray + (int)(i * 24U), text);
         }
     }
 
@@ -426,7 +426,7 @@ internal unsafe static partial class Module1
 
     internal static mars_boost.ge* ConstructGe(mars_boost.ge* p) => p;
 
-    internal static void DestroyWStringVector(std.ek* p) => art(p);
+    internal static void DestroyWStringVector(std.ek* p) => TidyWStringVector(p);
 
     internal static std.ek* ConstructWStringVector(std.ek* p)
     {
@@ -438,7 +438,7 @@ internal unsafe static partial class Module1
 
     internal static std.cx* GetStringVectorItem(std.el* p, uint _Pos) => (std.cx*)unchecked((int)(_Pos * 24U) + *(int*)p);
 
-    internal static void DestroyStringVector(std.el* p) => arx(p);
+    internal static void DestroyStringVector(std.el* p) => TidyStringVector(p);
 
     internal static std.el* ConstructStringVector(std.el* p)
     {
@@ -635,7 +635,7 @@ internal unsafe static partial class Module1
 
     /// <summary>
     /// The length is counted up to the first zero byte, as GetCStringLength does, and passed to
-    /// asr. _Ptr must be non-null and zero-terminated.
+    /// AssignStringRange. _Ptr must be non-null and zero-terminated.
     /// </summary>
     internal static std.cx* AssignCString(std.cx* p, sbyte* _Ptr)
     {
@@ -655,7 +655,7 @@ internal unsafe static partial class Module1
             while (*ptr != 0);
             num = (uint)(ptr - _Ptr);
         }
-        return asr(p, _Ptr, num);
+        return AssignStringRange(p, _Ptr, num);
     }
 
     /// <summary>
@@ -663,7 +663,7 @@ internal unsafe static partial class Module1
     /// size at 16 and the capacity at 20. A capacity below 16 means the text is inline, and size +
     /// 1 bytes are copied so the terminator comes along. Otherwise the heap pointer is taken and
     /// the source's slot zeroed, so only p refers to the block. Size and capacity are copied in
-    /// both cases before aso is applied to the source.
+    /// both cases before TidyString is applied to the source.
     /// </summary>
     internal static void MoveStringStorage(std.cx* p, std.cx* _Right)
     {
@@ -685,7 +685,7 @@ internal unsafe static partial class Module1
         }
         *(int*)((nint)p + 16) = *(int*)((nint)_Right + 16);
         *(int*)((nint)p + 20) = *(int*)((nint)_Right + 20);
-        aso(_Right, false, 0U);
+        TidyString(_Right, false, 0U);
     }
 
     internal static std.ih* GetJzAllocator(std.jz* p) => (std.ih*)p;
@@ -955,7 +955,7 @@ internal unsafe static partial class Module1
         }
         *(int*)((nint)p + 16) = *(int*)((nint)_Right + 16);
         *(int*)((nint)p + 20) = *(int*)((nint)_Right + 20);
-        asm(_Right, false, 0U);
+        TidyWString(_Right, false, 0U);
     }
 
     /// <summary>
@@ -1184,7 +1184,7 @@ internal unsafe static partial class Module1
     internal static void DefaultConstructStrings(std.cx* _First, uint _Count, std.jr* _Al)
     {
         std.bu p;
-        azg(_First, _Count, _Al, p);
+        ValueConstructStrings(_First, _Count, _Al, p);
     }
 
     internal static std.jt* ForwardJt(std.jt* _Arg) => _Arg;
@@ -1259,9 +1259,9 @@ internal unsafe static partial class Module1
         return (ushort*)(num + (uint)_Ptr);
     }
 
-    internal static std.gr* UmoveWStrings(std.ek* p, std.gr* _First, std.gr* _Last, std.gr* _Ptr) => azt(_First, _Last, _Ptr, (std.ih*)p);
+    internal static std.gr* UmoveWStrings(std.ek* p, std.gr* _First, std.gr* _Last, std.gr* _Ptr) => UninitializedMoveWStrings(_First, _Last, _Ptr, (std.ih*)p);
 
-    internal static std.cx* UmoveStrings(std.el* p, std.cx* _First, std.cx* _Last, std.cx* _Ptr) => azu(_First, _Last, _Ptr, (std.jr*)p);
+    internal static std.cx* UmoveStrings(std.el* p, std.cx* _First, std.cx* _Last, std.cx* _Ptr) => UninitializedMoveStrings(_First, _Last, _Ptr, (std.jr*)p);
 
     internal static void ConstructWideCharPtr(std.lc* p, char** _Ptr, char** r)
     {
@@ -1553,10 +1553,10 @@ internal unsafe static partial class Module1
         switch (num)
         {
         case 0:
-            bdo(visitor, (mars_boost.ec*)ptr, 1);
+            CopyInto(visitor, (mars_boost.ec*)ptr, 1);
             break;
         case 1:
-            bdp(visitor, (mars_boost.signals2.detail.foreign_void_shared_ptr*)ptr, 1);
+            CopyInto(visitor, (mars_boost.signals2.detail.foreign_void_shared_ptr*)ptr, 1);
             break;
         case 2:
             break;
@@ -1616,13 +1616,13 @@ internal unsafe static partial class Module1
         switch (num)
         {
         case 0:
-            bdq(visitor, (mars_boost.eb*)ptr, 1);
+            CopyInto(visitor, (mars_boost.eb*)ptr, 1);
             break;
         case 1:
-            bdr(visitor, (mars_boost.ef*)ptr, 1);
+            CopyInto(visitor, (mars_boost.ef*)ptr, 1);
             break;
         case 2:
-            bds(visitor, (mars_boost.signals2.detail.foreign_void_weak_ptr*)ptr, 1);
+            CopyInto(visitor, (mars_boost.signals2.detail.foreign_void_weak_ptr*)ptr, 1);
             break;
         case 3:
             break;
@@ -1693,10 +1693,10 @@ internal unsafe static partial class Module1
         switch (logical_which)
         {
         case 0:
-            bdo(visitor, (mars_boost.ec*)storage, 1);
+            CopyInto(visitor, (mars_boost.ec*)storage, 1);
             break;
         case 1:
-            bdp(visitor, (mars_boost.signals2.detail.foreign_void_shared_ptr*)storage, 1);
+            CopyInto(visitor, (mars_boost.signals2.detail.foreign_void_shared_ptr*)storage, 1);
             break;
         case 2:
             break;
@@ -1742,13 +1742,13 @@ internal unsafe static partial class Module1
         switch (logical_which)
         {
         case 0:
-            bdq(visitor, (mars_boost.eb*)storage, 1);
+            CopyInto(visitor, (mars_boost.eb*)storage, 1);
             break;
         case 1:
-            bdr(visitor, (mars_boost.ef*)storage, 1);
+            CopyInto(visitor, (mars_boost.ef*)storage, 1);
             break;
         case 2:
-            bds(visitor, (mars_boost.signals2.detail.foreign_void_weak_ptr*)storage, 1);
+            CopyInto(visitor, (mars_boost.signals2.detail.foreign_void_weak_ptr*)storage, 1);
             break;
         case 3:
             break;
@@ -1792,10 +1792,10 @@ internal unsafe static partial class Module1
         switch (logical_which)
         {
         case 0:
-            bdo(visitor, (mars_boost.ec*)storage, 1);
+            CopyInto(visitor, (mars_boost.ec*)storage, 1);
             break;
         case 1:
-            bdp(visitor, (mars_boost.signals2.detail.foreign_void_shared_ptr*)storage, 1);
+            CopyInto(visitor, (mars_boost.signals2.detail.foreign_void_shared_ptr*)storage, 1);
             break;
         case 2:
             break;
@@ -1841,13 +1841,13 @@ internal unsafe static partial class Module1
         switch (logical_which)
         {
         case 0:
-            bdq(visitor, (mars_boost.eb*)storage, 1);
+            CopyInto(visitor, (mars_boost.eb*)storage, 1);
             break;
         case 1:
-            bdr(visitor, (mars_boost.ef*)storage, 1);
+            CopyInto(visitor, (mars_boost.ef*)storage, 1);
             break;
         case 2:
-            bds(visitor, (mars_boost.signals2.detail.foreign_void_weak_ptr*)storage, 1);
+            CopyInto(visitor, (mars_boost.signals2.detail.foreign_void_weak_ptr*)storage, 1);
             break;
         case 3:
             break;
@@ -1912,9 +1912,9 @@ internal unsafe static partial class Module1
 
     internal static mars_boost.signals2.detail.foreign_void_shared_ptr* CastToForeignVoidSharedPtr(void* storage) => (mars_boost.signals2.detail.foreign_void_shared_ptr*)storage;
 
-    internal static void SetClientVersion(uint _client_version) => abr = _client_version;
+    internal static void SetClientVersion(uint _client_version) => clientVersion = _client_version;
 
-    internal static void LonglinkPack(uint _cmdid, uint _seq, AutoBuffer* _body, AutoBuffer* _extension, AutoBuffer* _packed, mars.stn.longlink_tracker* _tracker) => bee(0, _cmdid, _seq, _body, _extension, _packed, _tracker);
+    internal static void LonglinkPack(uint _cmdid, uint _seq, AutoBuffer* _body, AutoBuffer* _extension, AutoBuffer* _packed, mars.stn.longlink_tracker* _tracker) => LonglinkPackImpl(0, _cmdid, _seq, _body, _extension, _packed, _tracker);
 
     internal static uint GetHeartbeatCmdId(mars.stn.ry* p) => kCmdid_heart_beat;
 
@@ -2056,11 +2056,11 @@ internal unsafe static partial class Module1
     
     internal static sbyte* GetCharBuffer(msclr.interop.details.sw* p) => (sbyte*)(*(int*)p);
 
-    internal static void FreeCharBuffer(msclr.interop.details.sw* p) => bnn((void*)(*(int*)p));
+    internal static void FreeCharBuffer(msclr.interop.details.sw* p) => DeleteArray((void*)(*(int*)p));
 
     internal static msclr.interop.details.sw* ConstructCharBuffer(msclr.interop.details.sw* p, uint _size)
     {
-        *(int*)p = (int)bnb(_size);
+        *(int*)p = (int)NewArray(_size);
         return p;
     }
     
@@ -2068,14 +2068,14 @@ internal unsafe static partial class Module1
     internal static bool IsStringEmpty(std.cx* p) => *(int*)((nint)p + 16) == 0;
 
     /// <summary>
-    /// A self-move is skipped. With p equal to _Right, aso would act on the source before its
+    /// A self-move is skipped. With p equal to _Right, TidyString would act on the source before its
     /// storage is read.
     /// </summary>
     internal static std.cx* MoveAssignString(std.cx* p, std.cx* _Right)
     {
         if (p != _Right)
         {
-            aso(p, true, 0U);
+            TidyString(p, true, 0U);
             MoveStringStorage(p, _Right);
         }
         return p;
@@ -2194,11 +2194,11 @@ internal unsafe static partial class Module1
 
     internal static sbyte* getIsoPath(sbyte* root_path) => root_path;
 
-    internal static void ResizeString(std.cx* p, uint _Newsize) => bhk(p, _Newsize, (sbyte)0);
+    internal static void ResizeString(std.cx* p, uint _Newsize) => ResizeString(p, _Newsize, (sbyte)0);
 
     internal static uint GetStringLength(std.cx* p) => (uint)(*(int*)((nint)p + 16));
 
-    internal static std.cx* AssignString(std.cx* p, std.cx* _Right) => asr(p, _Right, 0U, uint.MaxValue);
+    internal static std.cx* AssignString(std.cx* p, std.cx* _Right) => AssignStringRange(p, _Right, 0U, uint.MaxValue);
 
     /// <summary>
     /// Wide counterpart of AssignCString, with the length counted in chars.
@@ -2221,10 +2221,10 @@ internal unsafe static partial class Module1
             while (*(short*)ptr != 0);
             num = (uint)(ptr - _Ptr);
         }
-        return asn(p, _Ptr, num);
+        return AssignWStringRange(p, _Ptr, num);
     }
 
-    internal static void ShortlinkPack(std.cx* _url, std.ts* _headers, AutoBuffer* _body, AutoBuffer* _extension, AutoBuffer* _out_buff, mars.stn.shortlink_tracker* _tracker) => bhx(0, _url, _headers, _body, _extension, _out_buff, _tracker);
+    internal static void ShortlinkPack(std.cx* _url, std.ts* _headers, AutoBuffer* _body, AutoBuffer* _extension, AutoBuffer* _out_buff, mars.stn.shortlink_tracker* _tracker) => ShortlinkPackImpl(0, _url, _headers, _body, _extension, _out_buff, _tracker);
 
     internal static std.tv* GetMapBegin(std.tu* p, std.tv* r)
     {
@@ -2238,7 +2238,7 @@ internal unsafe static partial class Module1
 
     internal static std.tv* IncrementMapIterator(std.tv* p)
     {
-        bii((std.tx*)p);
+        IncrementMapConstIterator((std.tx*)p);
         return p;
     }
 
@@ -2310,14 +2310,14 @@ internal unsafe static partial class Module1
     }
 
     /// <summary>
-    /// A null data pointer gives an empty array. Otherwise the length from bnt is converted to int
+    /// A null data pointer gives an empty array. Otherwise the length from AutoBufferLength is converted to int
     /// first, so a length above int.MaxValue turns negative and the array allocation throws
     /// OverflowException.
     /// </summary>
     internal static byte[] bufferToPlatformArray(AutoBuffer* autoBuffer)
     {
-        void* ptr = bnr(autoBuffer, 0);
-        int num = unchecked((int)bnt(autoBuffer));
+        void* ptr = AutoBufferPtr(autoBuffer, 0);
+        int num = unchecked((int)AutoBufferLength(autoBuffer));
         if (ptr == null)
         {
             return new byte[0];
@@ -2493,20 +2493,20 @@ internal unsafe static partial class Module1
         if (flag2)
         {
             ptr2 = (std.cx*)(*(int*)p);
-            // The element's index is kept instead of its address, so after ary runs on a full
+            // The element's index is kept instead of its address, so after GrowStringVector runs on a full
             // vector the source is found again from the current first pointer. For example, _Val
             // at first + 48 gives index 2, which is read back as the new first + 48.
             nint num = ((nint)_Val - (nint)ptr2) / 24;
             if ((int)ptr == *(int*)((nint)p + 8))
             {
-                ary(p, 1U);
+                GrowStringVector(p, 1U);
             }
             ptr3 = (std.cx*)(*(int*)((nint)p + 4));
             ptr4 = (std.cx*)(num * 24 + *(int*)p);
             ptr5 = ptr3;
             bool flag = false;
             // ptr5 and ptr3 both name the new slot, and the finally calls delete on them only when
-            // aqk did not finish. last is advanced only after the copy succeeds, so a failed copy
+            // CopyConstructString did not finish. last is advanced only after the copy succeeds, so a failed copy
             // adds no element.
             try
             {
@@ -2516,7 +2516,7 @@ internal unsafe static partial class Module1
                 }
                 else
                 {
-                    aqk(ptr3, ptr4);
+                    CopyConstructString(ptr3, ptr4);
                     flag = true;
                 }
             }
@@ -2531,12 +2531,12 @@ internal unsafe static partial class Module1
         }
         else
         {
-            // A value from outside the vector does not move when ary runs, so it is used directly.
+            // A value from outside the vector does not move when GrowStringVector runs, so it is used directly.
             if ((int)ptr == *(int*)((nint)p + 8))
             {
-                ary(p, 1U);
+                GrowStringVector(p, 1U);
             }
-            bku((std.lp*)p, (std.cx*)(*(int*)((nint)p + 4)), _Val);
+            AllocatorConstructStringCopy((std.lp*)p, (std.cx*)(*(int*)((nint)p + 4)), _Val);
             *(int*)((nint)p + 4) += 24;
         }
     }
@@ -2593,12 +2593,12 @@ internal unsafe static partial class Module1
 
     internal static void ConstructStringInPlace(std.jr* p, std.cx* _Ptr, std.cx* r)
     {
-        bku((std.lp*)p, _Ptr, r);
+        AllocatorConstructStringCopy((std.lp*)p, _Ptr, r);
     }
 
     internal static void ConstructStringMove(std.jr* p, std.cx* _Ptr, std.cx* r)
     {
-        bkv((std.lp*)p, _Ptr, r);
+        AllocatorConstructStringMove((std.lp*)p, _Ptr, r);
     }
 
     internal static std.jr* ForwardJr(std.jr* _Arg) => _Arg;
@@ -2617,14 +2617,14 @@ internal unsafe static partial class Module1
 
     internal static void ConstructStringInPlace(std.lp* _Al, std.cx* _Ptr, std.cx* p)
     {
-        bku(_Al, _Ptr, p);
+        AllocatorConstructStringCopy(_Al, _Ptr, p);
     }
 
     internal static std.cx* MoveStringValue(std.cx* _Arg) => _Arg;
 
     internal static void ConstructStringMove(std.lp* _Al, std.cx* _Ptr, std.cx* p)
     {
-        bkv(_Al, _Ptr, p);
+        AllocatorConstructStringMove(_Al, _Ptr, p);
     }
 
     internal static std.jr* MoveJr(std.jr* _Arg) => _Arg;
@@ -2694,7 +2694,7 @@ internal unsafe static partial class Module1
     internal static bool NeedsNativeInitialization() => bld() && !ajm || ble() && !ajt && __scrt_current_native_startup_state == 0;
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool GetInitializedFlag() => ajk;
+    internal static bool GetInitializedFlag() => initializedFlag;
 
     internal static void ResetUnloadHandlerArmed()
     {
@@ -2775,7 +2775,7 @@ internal unsafe static partial class Module1
     /// <summary>
     /// Runs at most once. It needs unloadHandlerArmed to be set, and the Interlocked.Exchange on
     /// uninitializedFlag lets only the first caller through even when unload events race. As in
-    /// Cleanup, the caller that takes ajn to zero runs bly after the exit callbacks.
+    /// Cleanup, the caller that takes moduleLoadCount to zero runs bly after the exit callbacks.
     /// </summary>
     [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
     [PrePrepareMethod]
@@ -2784,7 +2784,7 @@ internal unsafe static partial class Module1
     {
         if (unloadHandlerArmed != 0 && Interlocked.Exchange(ref uninitializedFlag, 1) == 0)
         {
-            bool flag = Interlocked.Decrement(ref ajn) == 0;
+            bool flag = Interlocked.Decrement(ref moduleLoadCount) == 0;
             RunAppExitCallback();
             if (flag)
             {
@@ -2794,7 +2794,7 @@ internal unsafe static partial class Module1
     }
 
     /// <summary>
-    /// Undoes the ajn increment of a failed load. Whether this call brought ajn to zero is decided
+    /// Undoes the moduleLoadCount increment of a failed load. Whether this call brought moduleLoadCount to zero is decided
     /// before RunAppExitCallback, and only that caller runs bly afterwards. An exception raised
     /// here is wrapped together with the original load failure.
     /// </summary>
@@ -2805,7 +2805,7 @@ internal unsafe static partial class Module1
     {
         try
         {
-            bool flag = Interlocked.Decrement(ref ajn) == 0;
+            bool flag = Interlocked.Decrement(ref moduleLoadCount) == 0;
             RunAppExitCallback();
             if (flag)
             {
@@ -2852,7 +2852,7 @@ internal unsafe static partial class Module1
         {
             SetGcRootString((uj*)p, "The C++ module failed to load.\n");
             // The increment sits in the finally of an empty try inside a constrained region, so a
-            // thread abort cannot fall between incrementing ajn and setting flag. The catch then
+            // thread abort cannot fall between incrementing moduleLoadCount and setting flag. The catch then
             // uses flag to know whether the count has to be undone.
             RuntimeHelpers.PrepareConstrainedRegions();
             try
@@ -2860,7 +2860,7 @@ internal unsafe static partial class Module1
             }
             finally
             {
-                Interlocked.Increment(ref ajn);
+                Interlocked.Increment(ref moduleLoadCount);
                 flag = true;
             }
             blv(p);
@@ -2868,7 +2868,7 @@ internal unsafe static partial class Module1
         catch (Exception innerException)
         {
             // Cleanup runs only when the increment happened. Its decrement would otherwise leave
-            // ajn one lower than the number of successful increments.
+            // moduleLoadCount one lower than the number of successful increments.
             if (flag)
             {
                 Cleanup(p, innerException);
@@ -2944,9 +2944,9 @@ internal unsafe static partial class Module1
     [DebuggerStepThrough]
     internal static void SetLockObject(object value)
     {
-        // lockHandle is cleared before the new object is passed to bml.
+        // lockHandle is cleared before the new object is passed to StoreLockObject.
         lockHandle = null;
-        bml(value);
+        StoreLockObject(value);
     }
 
     [SecurityCritical]
@@ -2954,12 +2954,12 @@ internal unsafe static partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool IsLockInitialized()
     {
-        return bmm() != null;
+        return GetLockObject() != null;
     }
 
     /// <summary>
     /// The first reference creates the lock object and resets the count, and each later call only
-    /// increments it. Every call must be balanced by RemoveLockReference, which calls bmn when the
+    /// increments it. Every call must be balanced by RemoveLockReference, which calls ClearLockObject when the
     /// count reaches zero.
     /// </summary>
     [DebuggerStepThrough]
@@ -2982,7 +2982,7 @@ internal unsafe static partial class Module1
         lockRefCount = num;
         if (num == 0)
         {
-            bmn();
+            ClearLockObject();
         }
     }
 
@@ -2990,14 +2990,14 @@ internal unsafe static partial class Module1
     [SecurityCritical]
     internal static void EnterLock()
     {
-        Monitor.Enter(bmm());
+        Monitor.Enter(GetLockObject());
     }
 
     [DebuggerStepThrough]
     [SecurityCritical]
     internal static void ExitLock()
     {
-        Monitor.Exit(bmm());
+        Monitor.Exit(GetLockObject());
     }
 
     /// <summary>
@@ -3169,9 +3169,9 @@ internal unsafe static partial class Module1
             // 128 bytes hold 32 four-byte entries, which matches the capacity of 32 set below.
             // Begin and end start out equal, meaning the list is empty.
             IntPtr intPtr = Marshal.AllocHGlobal(128);
-            akd = (delegate*<void>*)EncodePointer(intPtr.ToPointer());
-            akh = akd;
-            ake = 32U;
+            __onexitbegin_m = (delegate*<void>*)EncodePointer(intPtr.ToPointer());
+            __onexitend_m = __onexitbegin_m;
+            __exit_list_size = 32U;
             result = 1;
         }
         return result;

@@ -8,15 +8,15 @@ using b;
 
 internal unsafe static partial class Module1
 {
-    internal static uint abr;
-    internal static bool ajk;
+    internal static uint clientVersion;
+    internal static bool initializedFlag;
     internal static bool ajm;
-    internal static int ajn;
+    internal static int moduleLoadCount;
     internal static bool ajq;
     internal static bool ajt;
-    internal static delegate*<void>* akd;
-    internal static uint ake;
-    internal static delegate*<void>* akh;
+    internal static delegate*<void>* __onexitbegin_m;
+    internal static uint __exit_list_size;
+    internal static delegate*<void>* __onexitend_m;
     internal static uint kCmdid_heart_beat = 6;
     internal static uint kCmdid_signal = 243;
     internal static uint kTaskId_push = 0;
@@ -36,9 +36,9 @@ internal unsafe static partial class Module1
 
     internal static void delete(void* ptr, uint size) => Marshal.FreeHGlobal((IntPtr)ptr);
 
-    internal static void* bnb(uint size) => @new(size);
+    internal static void* NewArray(uint size) => @new(size);
 
-    internal static void bnn(void* ptr) => delete(ptr);
+    internal static void DeleteArray(void* ptr) => delete(ptr);
 
     internal static void* EncodePointer(void* ptr) => ptr;
 
@@ -47,9 +47,9 @@ internal unsafe static partial class Module1
     /// <summary>
     /// The AutoBuffer's data from the given offset, or null for an empty buffer.
     /// </summary>
-    internal static void* bnr(AutoBuffer* buffer, int offset) => buffer->data == null ? null : buffer->data + offset;
+    internal static void* AutoBufferPtr(AutoBuffer* buffer, int offset) => buffer->data == null ? null : buffer->data + offset;
 
-    internal static uint bnt(AutoBuffer* buffer) => buffer->length;
+    internal static uint AutoBufferLength(AutoBuffer* buffer) => buffer->length;
 
     internal static void appendPlatfomrBufferToAutoBuffer(AutoBuffer* buffer, byte[] data)
     {
@@ -76,13 +76,13 @@ internal unsafe static partial class Module1
         *buffer = default;
     }
 
-    internal static void bml(object value) => sLockObject = value;
+    internal static void StoreLockObject(object value) => sLockObject = value;
 
-    internal static object bmm() => sLockObject;
+    internal static object GetLockObject() => sLockObject;
 
-    internal static void bmn() => sLockObject = null;
+    internal static void ClearLockObject() => sLockObject = null;
 
-    internal static void bno() { }
+    internal static void ThrowBadArrayNewLength() { }
     internal static void _invalid_parameter_noinfo_noreturn() { }
     internal static void __ExceptionPtrCopy(std.exception_ptr* p, std.exception_ptr* rhs) { }
     internal static void __ExceptionPtrDestroy(std.exception_ptr* p) { }
@@ -90,36 +90,36 @@ internal unsafe static partial class Module1
     internal static void _app_exit_callback() { }
     internal static void _exit_callback() { }
     internal static void _cexit() { }
-    internal static void anc(mars_boost.detail.sp_counted_base* pi) { }
-    internal static void apz(std.el* p) { }
-    internal static void aqb(std.el* p, uint count) { }
-    internal static void aqk(std.cx* p, std.cx* right) { }
-    internal static void art(std.ek* p) { }
-    internal static void arx(std.el* p) { }
-    internal static void ary(std.el* p, uint count) { }
-    internal static void asm(std.gr* p, bool built, uint size) { }
-    internal static std.gr* asn(std.gr* p, char* ptr, uint count) => p;
-    internal static void aso(std.cx* p, bool built, uint size) { }
-    internal static std.cx* asr(std.cx* p, sbyte* ptr, uint count) => p;
-    internal static std.cx* asr(std.cx* p, std.cx* right, uint offset, uint count) => p;
-    internal static void azg(std.cx* first, uint count, std.jr* al, std.bu tag) { }
-    internal static std.gr* azt(std.gr* first, std.gr* last, std.gr* dest, std.ih* al) => dest;
-    internal static std.cx* azu(std.cx* first, std.cx* last, std.cx* dest, std.jr* al) => dest;
-    internal static void bdo(mars_boost.detail.variant.copy_into* visitor, mars_boost.ec* operand, int tag) { }
-    internal static void bdp(mars_boost.detail.variant.copy_into* visitor, mars_boost.signals2.detail.foreign_void_shared_ptr* operand, int tag) { }
-    internal static void bdq(mars_boost.detail.variant.copy_into* visitor, mars_boost.eb* operand, int tag) { }
-    internal static void bdr(mars_boost.detail.variant.copy_into* visitor, mars_boost.ef* operand, int tag) { }
-    internal static void bds(mars_boost.detail.variant.copy_into* visitor, mars_boost.signals2.detail.foreign_void_weak_ptr* operand, int tag) { }
-    internal static void bee(int channel, uint cmdid, uint seq, AutoBuffer* body, AutoBuffer* extension, AutoBuffer* packed, mars.stn.longlink_tracker* tracker) { }
-    internal static void bhk(std.cx* p, uint size, sbyte ch) { }
-    internal static void bhx(int channel, std.cx* url, std.ts* headers, AutoBuffer* body, AutoBuffer* extension, AutoBuffer* outBuffer, mars.stn.shortlink_tracker* tracker) { }
-    internal static void bii(std.tx* p) { }
-    internal static void bku(std.lp* al, std.cx* ptr, std.cx* value) { }
-    internal static void bkv(std.lp* al, std.cx* ptr, std.cx* value) { }
+    internal static void ReleaseCountedBase(mars_boost.detail.sp_counted_base* pi) { }
+    internal static void ClearStringVector(std.el* p) { }
+    internal static void ResizeStringVector(std.el* p, uint count) { }
+    internal static void CopyConstructString(std.cx* p, std.cx* right) { }
+    internal static void TidyWStringVector(std.ek* p) { }
+    internal static void TidyStringVector(std.el* p) { }
+    internal static void GrowStringVector(std.el* p, uint count) { }
+    internal static void TidyWString(std.gr* p, bool built, uint size) { }
+    internal static std.gr* AssignWStringRange(std.gr* p, char* ptr, uint count) => p;
+    internal static void TidyString(std.cx* p, bool built, uint size) { }
+    internal static std.cx* AssignStringRange(std.cx* p, sbyte* ptr, uint count) => p;
+    internal static std.cx* AssignStringRange(std.cx* p, std.cx* right, uint offset, uint count) => p;
+    internal static void ValueConstructStrings(std.cx* first, uint count, std.jr* al, std.bu tag) { }
+    internal static std.gr* UninitializedMoveWStrings(std.gr* first, std.gr* last, std.gr* dest, std.ih* al) => dest;
+    internal static std.cx* UninitializedMoveStrings(std.cx* first, std.cx* last, std.cx* dest, std.jr* al) => dest;
+    internal static void CopyInto(mars_boost.detail.variant.copy_into* visitor, mars_boost.ec* operand, int tag) { }
+    internal static void CopyInto(mars_boost.detail.variant.copy_into* visitor, mars_boost.signals2.detail.foreign_void_shared_ptr* operand, int tag) { }
+    internal static void CopyInto(mars_boost.detail.variant.copy_into* visitor, mars_boost.eb* operand, int tag) { }
+    internal static void CopyInto(mars_boost.detail.variant.copy_into* visitor, mars_boost.ef* operand, int tag) { }
+    internal static void CopyInto(mars_boost.detail.variant.copy_into* visitor, mars_boost.signals2.detail.foreign_void_weak_ptr* operand, int tag) { }
+    internal static void LonglinkPackImpl(int channel, uint cmdid, uint seq, AutoBuffer* body, AutoBuffer* extension, AutoBuffer* packed, mars.stn.longlink_tracker* tracker) { }
+    internal static void ResizeString(std.cx* p, uint size, sbyte ch) { }
+    internal static void ShortlinkPackImpl(int channel, std.cx* url, std.ts* headers, AutoBuffer* body, AutoBuffer* extension, AutoBuffer* outBuffer, mars.stn.shortlink_tracker* tracker) { }
+    internal static void IncrementMapConstIterator(std.tx* p) { }
+    internal static void AllocatorConstructStringCopy(std.lp* al, std.cx* ptr, std.cx* value) { }
+    internal static void AllocatorConstructStringMove(std.lp* al, std.cx* ptr, std.cx* value) { }
     internal static bool bld() => false;
     internal static bool ble() => false;
     internal static void blh() { }
     internal static void blv(LanguageSupport* p) { }
     internal static void bly() { }
-    internal static void bsf(int p, string text) { }
+    internal static void AssignManagedString(int p, string text) { }
 }
