@@ -80,7 +80,7 @@ internal unsafe static partial class Module1
     /// </summary>
     internal static uint GetCStringLength(sbyte* _First)
     {
-        sbyte* array;
+        sbyte* end;
         uint result;
         if (*_First == 0)
         {
@@ -88,13 +88,13 @@ internal unsafe static partial class Module1
         }
         else
         {
-            array = _First;
+            end = _First;
             do
             {
-                array++;
+                end++;
             }
-            while (*array != 0);
-            result = (uint)(array - _First);
+            while (*end != 0);
+            result = (uint)(end - _First);
         }
         return result;
     }
@@ -169,19 +169,19 @@ internal unsafe static partial class Module1
             {
                 ThrowBadArrayNewLength();
             }
-            uint num = _Count * _Sz;
-            if (_Try_aligned_allocation && num >= 4096U)
+            uint bytes = _Count * _Sz;
+            if (_Try_aligned_allocation && bytes >= 4096U)
             {
                 // The 35 extra bytes cover up to 31 bytes of alignment slack plus the 4-byte slot
                 // for the raw address. The check that follows catches the sum wrapping past
                 // uint.MaxValue.
-                uint num2 = num + 35U;
-                if (num2 <= num)
+                uint blockSize = bytes + 35U;
+                if (blockSize <= bytes)
                 {
                     ThrowBadArrayNewLength();
                 }
-                uint num3 = (uint)@new(num2);
-                if (num3 == 0U)
+                uint raw = (uint)@new(blockSize);
+                if (raw == 0U)
                 {
                     _invalid_parameter_noinfo_noreturn();
                 }
@@ -190,18 +190,18 @@ internal unsafe static partial class Module1
                 // pointer always lands 4 to 35 bytes above the raw one. Raw 0x1004 gives 0x1027,
                 // masked to 0x1020, which is 28 bytes up. Raw 0x1000 gives 0x1020, which is 32
                 // bytes up.
-                uint num4 = num3 + 35U & 4294967264U;
-                *(int*)(num4 - 4) = (int)num3;
-                result = (void*)num4;
+                uint aligned = raw + 35U & 4294967264U;
+                *(int*)(aligned - 4) = (int)raw;
+                result = (void*)aligned;
             }
             else
             {
-                void* ptr = @new(num);
-                if (ptr == null)
+                void* block = @new(bytes);
+                if (block == null)
                 {
                     _invalid_parameter_noinfo_noreturn();
                 }
-                result = ptr;
+                result = block;
             }
         }
         return result;
@@ -229,22 +229,22 @@ internal unsafe static partial class Module1
             {
                 _invalid_parameter_noinfo_noreturn();
             }
-            uint num = (uint)(*(int*)((nint)_Ptr - 4));
-            if (num >= (nuint)_Ptr)
+            uint raw = (uint)(*(int*)((nint)_Ptr - 4));
+            if (raw >= (nuint)_Ptr)
             {
                 _invalid_parameter_noinfo_noreturn();
             }
-            uint num2 = (uint)((nint)_Ptr - num);
-            if (num2 < 4U)
+            uint gap = (uint)((nint)_Ptr - raw);
+            if (gap < 4U)
             {
                 _invalid_parameter_noinfo_noreturn();
             }
-            if (num2 > 35U)
+            if (gap > 35U)
             {
                 _invalid_parameter_noinfo_noreturn();
             }
             // The raw address is the one the heap handed out, so it is the one that gets freed.
-            _Ptr = (void*)num;
+            _Ptr = (void*)raw;
         }
         delete(_Ptr);
     }
@@ -525,10 +525,10 @@ internal unsafe static partial class Module1
     /// </summary>
     internal static void TidyUShortVector(std.ej* p)
     {
-        ushort* ptr = (ushort*)(*(int*)p);
-        if (ptr != null)
+        ushort* first = (ushort*)(*(int*)p);
+        if (first != null)
         {
-            Deallocate(ptr, (uint)((*(int*)((nint)p + 8) - (int)ptr) >> 1), 2U);
+            Deallocate(first, (uint)((*(int*)((nint)p + 8) - (int)first) >> 1), 2U);
             *(int*)p = 0;
             *(int*)((nint)p + 4) = 0;
             *(int*)((nint)p + 8) = 0;
@@ -639,23 +639,23 @@ internal unsafe static partial class Module1
     /// </summary>
     internal static std.cx* AssignCString(std.cx* p, sbyte* _Ptr)
     {
-        sbyte* ptr;
-        uint num;
+        sbyte* end;
+        uint length;
         if (*_Ptr == 0)
         {
-            num = 0U;
+            length = 0U;
         }
         else
         {
-            ptr = _Ptr;
+            end = _Ptr;
             do
             {
-                ptr++;
+                end++;
             }
-            while (*ptr != 0);
-            num = (uint)(ptr - _Ptr);
+            while (*end != 0);
+            length = (uint)(end - _Ptr);
         }
-        return AssignStringRange(p, _Ptr, num);
+        return AssignStringRange(p, _Ptr, length);
     }
 
     /// <summary>
@@ -669,10 +669,10 @@ internal unsafe static partial class Module1
     {
         if (*(int*)((nint)_Right + 20) < 16U)
         {
-            uint num = unchecked((uint)(*(int*)((nint)_Right + 16) + 1));
-            if (num != 0U)
+            uint bytes = unchecked((uint)(*(int*)((nint)_Right + 16) + 1));
+            if (bytes != 0U)
             {
-                memmove(p, (void*)_Right, num);
+                memmove(p, (void*)_Right, bytes);
             }
         }
         else
@@ -731,22 +731,21 @@ internal unsafe static partial class Module1
     /// </summary>
     internal static uint CalculateUShortGrowth(std.ej* p, uint _Count)
     {
-        uint num3 = unchecked((uint)(*(int*)((nint)p + 8) - *(int*)p >> 1));
-        uint num2 = num3 >> 1;
-        uint num;
-        if (2147483647U - num2 < num3)
+        uint oldCapacity = unchecked((uint)(*(int*)((nint)p + 8) - *(int*)p >> 1));
+        uint half = oldCapacity >> 1;
+        uint geometric;
+        if (2147483647U - half < oldCapacity)
         {
-            num = 0U;
+            geometric = 0U;
         }
         else
         {
-            num = num2 + num3;
+            geometric = half + oldCapacity;
         }
-        uint num4 = num;
         uint result;
-        if (num >= _Count)
+        if (geometric >= _Count)
         {
-            result = num4;
+            result = geometric;
         }
         else
         {
@@ -778,22 +777,21 @@ internal unsafe static partial class Module1
     /// </summary>
     internal static uint CalculateWStringGrowth(std.ek* p, uint _Count)
     {
-        uint num3 = unchecked((uint)((*(int*)((nint)p + 8) - *(int*)p) / 24));
-        uint num2 = num3 >> 1;
-        uint num;
-        if (178956970U - num2 < num3)
+        uint oldCapacity = unchecked((uint)((*(int*)((nint)p + 8) - *(int*)p) / 24));
+        uint half = oldCapacity >> 1;
+        uint geometric;
+        if (178956970U - half < oldCapacity)
         {
-            num = 0U;
+            geometric = 0U;
         }
         else
         {
-            num = num2 + num3;
+            geometric = half + oldCapacity;
         }
-        uint num4 = num;
         uint result;
-        if (num >= _Count)
+        if (geometric >= _Count)
         {
-            result = num4;
+            result = geometric;
         }
         else
         {
@@ -817,22 +815,21 @@ internal unsafe static partial class Module1
     /// </summary>
     internal static uint CalculateStringGrowth(std.el* p, uint _Count)
     {
-        uint num3 = unchecked((uint)((*(int*)((nint)p + 8) - *(int*)p) / 24));
-        uint num2 = num3 >> 1;
-        uint num;
-        if (178956970U - num2 < num3)
+        uint oldCapacity = unchecked((uint)((*(int*)((nint)p + 8) - *(int*)p) / 24));
+        uint half = oldCapacity >> 1;
+        uint geometric;
+        if (178956970U - half < oldCapacity)
         {
-            num = 0U;
+            geometric = 0U;
         }
         else
         {
-            num = num2 + num3;
+            geometric = half + oldCapacity;
         }
-        uint num4 = num;
         uint result;
-        if (num >= _Count)
+        if (geometric >= _Count)
         {
-            result = num4;
+            result = geometric;
         }
         else
         {
@@ -882,26 +879,26 @@ internal unsafe static partial class Module1
         bool result;
         if (_Ptr != null)
         {
-            char* ptr;
+            char* data;
             if (*(int*)((nint)p + 20) >= 8U)
             {
-                ptr = (char*)(*(int*)p);
+                data = (char*)(*(int*)p);
             }
             else
             {
-                ptr = (char*)p;
+                data = (char*)p;
             }
-            if (_Ptr >= ptr)
+            if (_Ptr >= data)
             {
                 if (*(int*)((nint)p + 20) >= 8U)
                 {
-                    ptr = (char*)(*(int*)p);
+                    data = (char*)(*(int*)p);
                 }
                 else
                 {
-                    ptr = (char*)p;
+                    data = (char*)p;
                 }
-                if ((nuint)(*(int*)((nint)p + 16) * 2 + (nint)ptr) > (nuint)_Ptr)
+                if ((nuint)(*(int*)((nint)p + 16) * 2 + (nint)data) > (nuint)_Ptr)
                 {
                     result = true;
                     return result;
@@ -919,16 +916,16 @@ internal unsafe static partial class Module1
     internal static void SetWStringSize(std.gr* p, uint _Newsize)
     {
         *(int*)((nint)p + 16) = (int)_Newsize;
-        char* ptr;
+        char* data;
         if (*(int*)((nint)p + 20) >= 8U)
         {
-            ptr = (char*)(*(int*)p);
+            data = (char*)(*(int*)p);
         }
         else
         {
-            ptr = (char*)p;
+            data = (char*)p;
         }
-        *(short*)((int)(_Newsize * 2U) + (nint)ptr) = 0;
+        *(short*)((int)(_Newsize * 2U) + (nint)data) = 0;
     }
 
     /// <summary>
@@ -939,10 +936,10 @@ internal unsafe static partial class Module1
     {
         if (*(int*)((nint)_Right + 20) < 8U)
         {
-            uint num = unchecked((uint)(*(int*)((nint)_Right + 16) + 1));
-            if (num != 0U)
+            uint chars = unchecked((uint)(*(int*)((nint)_Right + 16) + 1));
+            if (chars != 0U)
             {
-                memmove(p, (void*)_Right, num << 1);
+                memmove(p, (void*)_Right, chars << 1);
             }
         }
         else
@@ -968,26 +965,26 @@ internal unsafe static partial class Module1
         bool result;
         if (_Ptr != null)
         {
-            sbyte* ptr;
+            sbyte* data;
             if (*(int*)((nint)p + 20) >= 16U)
             {
-                ptr = (sbyte*)(*(int*)p);
+                data = (sbyte*)(*(int*)p);
             }
             else
             {
-                ptr = (sbyte*)p;
+                data = (sbyte*)p;
             }
-            if (_Ptr >= ptr)
+            if (_Ptr >= data)
             {
                 if (*(int*)((nint)p + 20) >= 16U)
                 {
-                    ptr = (sbyte*)(*(int*)p);
+                    data = (sbyte*)(*(int*)p);
                 }
                 else
                 {
-                    ptr = (sbyte*)p;
+                    data = (sbyte*)p;
                 }
-                if ((nuint)(*(int*)((nint)p + 16) + (nint)ptr) > (nuint)_Ptr)
+                if ((nuint)(*(int*)((nint)p + 16) + (nint)data) > (nuint)_Ptr)
                 {
                     result = true;
                     return result;
@@ -1004,16 +1001,16 @@ internal unsafe static partial class Module1
     /// </summary>
     internal static uint ClampStringSuffixSize(std.cx* p, uint _Off, uint _Size)
     {
-        uint num;
+        uint size;
         if (_Size > (uint)(*(int*)((nint)p + 16) - _Off))
         {
-            num = unchecked((uint)(*(int*)((nint)p + 16) - _Off));
+            size = unchecked((uint)(*(int*)((nint)p + 16) - _Off));
         }
         else
         {
-            num = _Size;
+            size = _Size;
         }
-        return num;
+        return size;
     }
 
     /// <summary>
@@ -1095,16 +1092,16 @@ internal unsafe static partial class Module1
     /// </summary>
     internal static uint ClampWStringSuffixSize(std.gr* p, uint _Off, uint _Size)
     {
-        uint num;
+        uint size;
         if (_Size > (uint)(*(int*)((nint)p + 16) - _Off))
         {
-            num = unchecked((uint)(*(int*)((nint)p + 16) - _Off));
+            size = unchecked((uint)(*(int*)((nint)p + 16) - _Off));
         }
         else
         {
-            num = _Size;
+            size = _Size;
         }
-        return num;
+        return size;
     }
 
     internal static uint GetWStringMaxSize(std.gr* p) => 2147483646U;
@@ -1254,9 +1251,9 @@ internal unsafe static partial class Module1
     /// </summary>
     internal static ushort* UmoveUShorts(std.ej* p, ushort* _First, ushort* _Last, ushort* _Ptr)
     {
-        uint num = unchecked((uint)((nint)_Last - (nint)_First));
-        memmove((void*)_Ptr, (void*)_First, num);
-        return (ushort*)(num + (uint)_Ptr);
+        uint bytes = unchecked((uint)((nint)_Last - (nint)_First));
+        memmove((void*)_Ptr, (void*)_First, bytes);
+        return (ushort*)(bytes + (uint)_Ptr);
     }
 
     internal static std.gr* UmoveWStrings(std.ek* p, std.gr* _First, std.gr* _Last, std.gr* _Ptr) => UninitializedMoveWStrings(_First, _Last, _Ptr, (std.ih*)p);
@@ -1395,9 +1392,9 @@ internal unsafe static partial class Module1
 
     internal static ushort* CopyUShorts(ushort* _First, ushort* _Last, ushort* _Dest, std.ij* _Al)
     {
-        uint num = unchecked((uint)((nint)_Last - (nint)_First));
-        memmove((void*)_Dest, (void*)_First, num);
-        return (ushort*)(num + (uint)_Dest);
+        uint bytes = unchecked((uint)((nint)_Last - (nint)_First));
+        memmove((void*)_Dest, (void*)_First, bytes);
+        return (ushort*)(bytes + (uint)_Dest);
     }
 
     internal static char** ForwardWideCharPtr(char** _Arg) => _Arg;
@@ -1441,9 +1438,9 @@ internal unsafe static partial class Module1
 
     internal static ushort* UninitializedMoveUShorts(ushort* _First, ushort* _Last, ushort* _Dest, std.ij* _Al)
     {
-        uint num = unchecked((uint)((nint)_Last - (nint)_First));
-        memmove((void*)_Dest, (void*)_First, num);
-        return (ushort*)(num + (uint)_Dest);
+        uint bytes = unchecked((uint)((nint)_Last - (nint)_First));
+        memmove((void*)_Dest, (void*)_First, bytes);
+        return (ushort*)(bytes + (uint)_Dest);
     }
 
     internal static ushort** SeekUShortIterator(ushort** _Dest, ushort* _Src)
@@ -1470,9 +1467,9 @@ internal unsafe static partial class Module1
 
     internal static ushort* UninitializedCopyUShorts(ushort* _First, ushort* _Last, ushort* _Dest, std.ij* _Al)
     {
-        uint num = unchecked((uint)((nint)_Last - (nint)_First));
-        memmove((void*)_Dest, (void*)_First, num);
-        return (ushort*)(num + (uint)_Dest);
+        uint bytes = unchecked((uint)((nint)_Last - (nint)_First));
+        memmove((void*)_Dest, (void*)_First, bytes);
+        return (ushort*)(bytes + (uint)_Dest);
     }
 
     internal static std.gr* UnwrapWString(std.gr* _Src) => _Src;
@@ -1517,9 +1514,9 @@ internal unsafe static partial class Module1
 
     internal static ushort* CopyUShortsTrivial(ushort* _First, ushort* _Last, ushort* _Dest, std.ij* __unnamed003, std._Really_trivial_ptr_iterator_tag __unnamed004, std.bn __unnamed005)
     {
-        uint num = unchecked((uint)((nint)_Last - (nint)_First));
-        memmove((void*)_Dest, (void*)_First, num);
-        return (ushort*)(num + (uint)_Dest);
+        uint bytes = unchecked((uint)((nint)_Last - (nint)_First));
+        memmove((void*)_Dest, (void*)_First, bytes);
+        return (ushort*)(bytes + (uint)_Dest);
     }
 
     internal static std._Any_tag* ConstructAnyTag(std._Any_tag* p, std.bn* A_0) => p;
@@ -1528,9 +1525,9 @@ internal unsafe static partial class Module1
 
     internal static ushort* MoveUShortsTrivial(ushort* _First, ushort* _Last, ushort* _Dest, std.ij* __unnamed003, std._Really_trivial_ptr_iterator_tag __unnamed004, std.bn __unnamed005)
     {
-        uint num = unchecked((uint)((nint)_Last - (nint)_First));
-        memmove((void*)_Dest, (void*)_First, num);
-        return (ushort*)(num + (uint)_Dest);
+        uint bytes = unchecked((uint)((nint)_Last - (nint)_First));
+        memmove((void*)_Dest, (void*)_First, bytes);
+        return (ushort*)(bytes + (uint)_Dest);
     }
 
     /// <summary>
@@ -1540,23 +1537,23 @@ internal unsafe static partial class Module1
     internal static void ApplyCopyIntoBv(mars_boost.bv* p, mars_boost.detail.variant.copy_into* visitor)
     {
         int which_arg = *(int*)p;
-        int num;
+        int which;
         if (which_arg < 0)
         {
-            num = -1 - which_arg;
+            which = -1 - which_arg;
         }
         else
         {
-            num = which_arg;
+            which = which_arg;
         }
-        void* ptr = (void*)((nint)p + 4);
-        switch (num)
+        void* storage = (void*)((nint)p + 4);
+        switch (which)
         {
         case 0:
-            CopyInto(visitor, (mars_boost.ec*)ptr, 1);
+            CopyInto(visitor, (mars_boost.ec*)storage, 1);
             break;
         case 1:
-            CopyInto(visitor, (mars_boost.signals2.detail.foreign_void_shared_ptr*)ptr, 1);
+            CopyInto(visitor, (mars_boost.signals2.detail.foreign_void_shared_ptr*)storage, 1);
             break;
         case 2:
             break;
@@ -1603,26 +1600,26 @@ internal unsafe static partial class Module1
     internal static void ApplyCopyIntoBw(mars_boost.bw* p, mars_boost.detail.variant.copy_into* visitor)
     {
         int which_arg = *(int*)p;
-        int num;
+        int which;
         if (which_arg < 0)
         {
-            num = -1 - which_arg;
+            which = -1 - which_arg;
         }
         else
         {
-            num = which_arg;
+            which = which_arg;
         }
-        void* ptr = (void*)((nint)p + 4);
-        switch (num)
+        void* storage = (void*)((nint)p + 4);
+        switch (which)
         {
         case 0:
-            CopyInto(visitor, (mars_boost.eb*)ptr, 1);
+            CopyInto(visitor, (mars_boost.eb*)storage, 1);
             break;
         case 1:
-            CopyInto(visitor, (mars_boost.ef*)ptr, 1);
+            CopyInto(visitor, (mars_boost.ef*)storage, 1);
             break;
         case 2:
-            CopyInto(visitor, (mars_boost.signals2.detail.foreign_void_weak_ptr*)ptr, 1);
+            CopyInto(visitor, (mars_boost.signals2.detail.foreign_void_weak_ptr*)storage, 1);
             break;
         case 3:
             break;
@@ -1669,9 +1666,9 @@ internal unsafe static partial class Module1
 
     internal static ushort* CopyMemmoveUShorts(ushort* _First, ushort* _Last, ushort* _Dest)
     {
-        uint num = unchecked((uint)((nint)_Last - (nint)_First));
-        memmove((void*)_Dest, (void*)_First, num);
-        return (ushort*)(num + (uint)_Dest);
+        uint bytes = unchecked((uint)((nint)_Last - (nint)_First));
+        memmove((void*)_Dest, (void*)_First, bytes);
+        return (ushort*)(bytes + (uint)_Dest);
     }
 
     internal static void Ignore()
@@ -1680,9 +1677,9 @@ internal unsafe static partial class Module1
 
     internal static ushort* MoveMemmoveUShorts(ushort* _First, ushort* _Last, ushort* _Dest)
     {
-        uint num = unchecked((uint)((nint)_Last - (nint)_First));
-        memmove((void*)_Dest, (void*)_First, num);
-        return (ushort*)(num + (uint)_Dest);
+        uint bytes = unchecked((uint)((nint)_Last - (nint)_First));
+        memmove((void*)_Dest, (void*)_First, bytes);
+        return (ushort*)(bytes + (uint)_Dest);
     }
 
     /// <summary>
@@ -2091,31 +2088,31 @@ internal unsafe static partial class Module1
     /// </summary>
     internal static std.su* GetStringEnd(std.cx* p, std.su* r)
     {
-        sbyte* ptr;
+        sbyte* data;
         if (*(int*)((nint)p + 20) >= 16U)
         {
-            ptr = (sbyte*)(*(int*)p);
+            data = (sbyte*)(*(int*)p);
         }
         else
         {
-            ptr = (sbyte*)p;
+            data = (sbyte*)p;
         }
-        *(int*)r = unchecked((int)(*(int*)((nint)p + 16) + (nint)ptr));
+        *(int*)r = unchecked((int)(*(int*)((nint)p + 16) + (nint)data));
         return r;
     }
 
     internal static std.su* GetStringBegin(std.cx* p, std.su* r)
     {
-        sbyte* ptr;
+        sbyte* data;
         if (*(int*)((nint)p + 20) >= 16U)
         {
-            ptr = (sbyte*)(*(int*)p);
+            data = (sbyte*)(*(int*)p);
         }
         else
         {
-            ptr = (sbyte*)p;
+            data = (sbyte*)p;
         }
-        *(int*)r = (int)ptr;
+        *(int*)r = (int)data;
         return r;
     }
 
@@ -2173,7 +2170,7 @@ internal unsafe static partial class Module1
 
     internal static uint GetWideStringLength(char* _First)
     {
-        char* ptr;
+        char* end;
         uint result;
         if (*(ushort*)_First == 0)
         {
@@ -2181,13 +2178,13 @@ internal unsafe static partial class Module1
         }
         else
         {
-            ptr = _First;
+            end = _First;
             do
             {
-                ptr++;
+                end++;
             }
-            while (*(short*)ptr != 0);
-            result = (uint)(ptr - _First);
+            while (*(short*)end != 0);
+            result = (uint)(end - _First);
         }
         return result;
     }
@@ -2205,23 +2202,23 @@ internal unsafe static partial class Module1
     /// </summary>
     internal static std.gr* AssignWString(std.gr* p, char* _Ptr)
     {
-        char* ptr;
-        uint num;
+        char* end;
+        uint length;
         if (*(ushort*)_Ptr == 0)
         {
-            num = 0U;
+            length = 0U;
         }
         else
         {
-            ptr = _Ptr;
+            end = _Ptr;
             do
             {
-                ptr++;
+                end++;
             }
-            while (*(short*)ptr != 0);
-            num = (uint)(ptr - _Ptr);
+            while (*(short*)end != 0);
+            length = (uint)(end - _Ptr);
         }
-        return AssignWStringRange(p, _Ptr, num);
+        return AssignWStringRange(p, _Ptr, length);
     }
 
     internal static void ShortlinkPack(std.cx* _url, std.ts* _headers, AutoBuffer* _body, AutoBuffer* _extension, AutoBuffer* _out_buff, mars.stn.shortlink_tracker* _tracker) => ShortlinkPackImpl(0, _url, _headers, _body, _extension, _out_buff, _tracker);
@@ -2310,24 +2307,24 @@ internal unsafe static partial class Module1
     }
 
     /// <summary>
-    /// A null data pointer gives an empty array. Otherwise the length from AutoBufferLength is converted to int
-    /// first, so a length above int.MaxValue turns negative and the array allocation throws
+    /// A null data pointer gives an empty bytes. Otherwise the length from AutoBufferLength is converted to int
+    /// first, so a length above int.MaxValue turns negative and the bytes allocation throws
     /// OverflowException.
     /// </summary>
     internal static byte[] bufferToPlatformArray(AutoBuffer* autoBuffer)
     {
-        void* ptr = AutoBufferPtr(autoBuffer, 0);
-        int num = unchecked((int)AutoBufferLength(autoBuffer));
-        if (ptr == null)
+        void* data = AutoBufferPtr(autoBuffer, 0);
+        int length = unchecked((int)AutoBufferLength(autoBuffer));
+        if (data == null)
         {
             return new byte[0];
         }
-        byte[] array = new byte[num];
-        for (int i = 0; i < num; i = unchecked(i + 1))
+        byte[] bytes = new byte[length];
+        for (int i = 0; i < length; i = unchecked(i + 1))
         {
-            array[i] = *(byte*)(i + (nint)ptr);
+            bytes[i] = *(byte*)(i + (nint)data);
         }
-        return array;
+        return bytes;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -2385,8 +2382,8 @@ internal unsafe static partial class Module1
         mars.ICallback_Comm callBack = mars.Runtime2Cs_Comm.Singleton().GetCallBack();
         if (null == callBack)
             return 0;
-        byte[] array = bufferToPlatformArray(_inbuffer);
-        mars.Buf2RespRet buf2RespRet = callBack.Buf2Resp(unchecked((int)_taskid), _user_context, array, *(int*)_error_code, _channel_select);
+        byte[] data = bufferToPlatformArray(_inbuffer);
+        mars.Buf2RespRet buf2RespRet = callBack.Buf2Resp(unchecked((int)_taskid), _user_context, data, *(int*)_error_code, _channel_select);
         *(int*)_error_code = buf2RespRet.nErrCode;
         return buf2RespRet.bRet;
     }
@@ -2474,57 +2471,57 @@ internal unsafe static partial class Module1
     /// </summary>
     internal static void PushBackString(std.el* p, std.cx* _Val)
     {
-        std.cx* ptr = (std.cx*)(*(int*)((nint)p + 4));
-        bool flag2;
-        std.cx* ptr2;
-        std.cx* ptr3;
-        std.cx* ptr4;
-        std.cx* ptr5;
+        std.cx* last = (std.cx*)(*(int*)((nint)p + 4));
+        bool inside;
+        std.cx* first;
+        std.cx* slot;
+        std.cx* source;
+        std.cx* where;
         // _Val may point at an element of this same vector. Membership in [first, last) decides
         // which path is taken.
-        if (_Val < ptr && (uint)(*(int*)p) <= (nuint)_Val)
+        if (_Val < last && (uint)(*(int*)p) <= (nuint)_Val)
         {
-            flag2 = true;
+            inside = true;
         }
         else
         {
-            flag2 = false;
+            inside = false;
         }
-        if (flag2)
+        if (inside)
         {
-            ptr2 = (std.cx*)(*(int*)p);
+            first = (std.cx*)(*(int*)p);
             // The element's index is kept instead of its address, so after GrowStringVector runs on a full
             // vector the source is found again from the current first pointer. For example, _Val
             // at first + 48 gives index 2, which is read back as the new first + 48.
-            nint num = ((nint)_Val - (nint)ptr2) / 24;
-            if ((int)ptr == *(int*)((nint)p + 8))
+            nint index = ((nint)_Val - (nint)first) / 24;
+            if ((int)last == *(int*)((nint)p + 8))
             {
                 GrowStringVector(p, 1U);
             }
-            ptr3 = (std.cx*)(*(int*)((nint)p + 4));
-            ptr4 = (std.cx*)(num * 24 + *(int*)p);
-            ptr5 = ptr3;
-            bool flag = false;
-            // ptr5 and ptr3 both name the new slot, and the finally calls delete on them only when
+            slot = (std.cx*)(*(int*)((nint)p + 4));
+            source = (std.cx*)(index * 24 + *(int*)p);
+            where = slot;
+            bool constructed = false;
+            // where and slot both name the new slot, and the finally calls delete on them only when
             // CopyConstructString did not finish. last is advanced only after the copy succeeds, so a failed copy
             // adds no element.
             try
             {
-                if (ptr3 == null)
+                if (slot == null)
                 {
-                    flag = true;
+                    constructed = true;
                 }
                 else
                 {
-                    CopyConstructString(ptr3, ptr4);
-                    flag = true;
+                    CopyConstructString(slot, source);
+                    constructed = true;
                 }
             }
             finally
             {
-                if (!flag)
+                if (!constructed)
                 {
-                    delete(ptr5, ptr3);
+                    delete(where, slot);
                 }
             }
             *(int*)((nint)p + 4) += 24;
@@ -2532,7 +2529,7 @@ internal unsafe static partial class Module1
         else
         {
             // A value from outside the vector does not move when GrowStringVector runs, so it is used directly.
-            if ((int)ptr == *(int*)((nint)p + 8))
+            if ((int)last == *(int*)((nint)p + 8))
             {
                 GrowStringVector(p, 1U);
             }
@@ -2780,13 +2777,13 @@ internal unsafe static partial class Module1
     [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
     [PrePrepareMethod]
     [SecurityCritical]
-    internal static void DomainUnload(object A_0, EventArgs A_1)
+    internal static void DomainUnload(object sender, EventArgs e)
     {
         if (unloadHandlerArmed != 0 && Interlocked.Exchange(ref uninitializedFlag, 1) == 0)
         {
-            bool flag = Interlocked.Decrement(ref moduleLoadCount) == 0;
+            bool isLast = Interlocked.Decrement(ref moduleLoadCount) == 0;
             RunAppExitCallback();
-            if (flag)
+            if (isLast)
             {
                 bly();
             }
@@ -2805,9 +2802,9 @@ internal unsafe static partial class Module1
     {
         try
         {
-            bool flag = Interlocked.Decrement(ref moduleLoadCount) == 0;
+            bool isLast = Interlocked.Decrement(ref moduleLoadCount) == 0;
             RunAppExitCallback();
-            if (flag)
+            if (isLast)
             {
                 bly();
             }
@@ -2846,14 +2843,14 @@ internal unsafe static partial class Module1
     [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
     internal static void InitializeLanguageSupport(LanguageSupport* p)
     {
-        bool flag = false;
+        bool incremented = false;
         RuntimeHelpers.PrepareConstrainedRegions();
         try
         {
             SetGcRootString((uj*)p, "The C++ module failed to load.\n");
             // The increment sits in the finally of an empty try inside a constrained region, so a
-            // thread abort cannot fall between incrementing moduleLoadCount and setting flag. The catch then
-            // uses flag to know whether the count has to be undone.
+            // thread abort cannot fall between incrementing moduleLoadCount and setting incremented. The catch then
+            // uses incremented to know whether the count has to be undone.
             RuntimeHelpers.PrepareConstrainedRegions();
             try
             {
@@ -2861,7 +2858,7 @@ internal unsafe static partial class Module1
             finally
             {
                 Interlocked.Increment(ref moduleLoadCount);
-                flag = true;
+                incremented = true;
             }
             blv(p);
         }
@@ -2869,7 +2866,7 @@ internal unsafe static partial class Module1
         {
             // Cleanup runs only when the increment happened. Its decrement would otherwise leave
             // moduleLoadCount one lower than the number of successful increments.
-            if (flag)
+            if (incremented)
             {
                 Cleanup(p, innerException);
             }
@@ -2978,9 +2975,7 @@ internal unsafe static partial class Module1
     [DebuggerStepThrough]
     internal static void RemoveLockReference()
     {
-        int num = lockRefCount - 1;
-        lockRefCount = num;
-        if (num == 0)
+        if (--lockRefCount == 0)
         {
             ClearLockObject();
         }
@@ -3061,13 +3056,12 @@ internal unsafe static partial class Module1
     [SecurityCritical]
     internal static int _atexit_helper(delegate*<void> func, uint* __pexit_list_size, delegate*<void>** __ponexitend_e, delegate*<void>** __ponexitbegin_e)
     {
-        bool flag = true;
         if (func == null)
         {
             return -1;
         }
         delegate*<void> registered = null;
-        if (TryEnterLock() == flag)
+        if (TryEnterLock())
         {
             try
             {
@@ -3075,12 +3069,12 @@ internal unsafe static partial class Module1
                 {
                     // Both pointers are kept encoded with EncodePointer and decoded only while the
                     // lock is held. They are re-encoded below, since the block may have moved.
-                    delegate*<void>* ptr = (delegate*<void>*)DecodePointer((void*)(*(int*)__ponexitbegin_e));
-                    delegate*<void>* ptr2 = (delegate*<void>*)DecodePointer((void*)(*(int*)__ponexitend_e));
-                    int num = (int)((nint)ptr2 - (nint)ptr);
+                    delegate*<void>* begin = (delegate*<void>*)DecodePointer((void*)(*(int*)__ponexitbegin_e));
+                    delegate*<void>* end = (delegate*<void>*)DecodePointer((void*)(*(int*)__ponexitend_e));
+                    int usedBytes = (int)((nint)end - (nint)begin);
                     // The list grows when the entries in use (bytes / 4) have reached the
                     // capacity. With capacity 32 and 128 bytes used, 31 < 32, so it grows.
-                    if (*__pexit_list_size - 1U < (uint)num >> 2)
+                    if (*__pexit_list_size - 1U < (uint)usedBytes >> 2)
                     {
                         try
                         {
@@ -3088,55 +3082,51 @@ internal unsafe static partial class Module1
                             // 512) entries. The list therefore doubles up to 512 entries and then
                             // grows 512 at a time. For example, 32 entries (128 bytes) become 64
                             // (256 bytes), and 1024 entries (4096 bytes) become 1536 (6144 bytes).
-                            uint num2 = *__pexit_list_size * 4U;
-                            uint num3;
-                            if (num2 < 2048U)
+                            uint bytes = *__pexit_list_size * 4U;
+                            uint growBytes;
+                            if (bytes < 2048U)
                             {
-                                num3 = num2;
+                                growBytes = bytes;
                             }
                             else
                             {
-                                num3 = 2048U;
+                                growBytes = 2048U;
                             }
-                            IntPtr value = new IntPtr(unchecked((int)(num2 + num3)));
-                            IntPtr value2 = new IntPtr(ptr);
-                            IntPtr intPtr = Marshal.ReAllocHGlobal(value2, value);
+                            IntPtr block = Marshal.ReAllocHGlobal(new IntPtr(begin), new IntPtr(unchecked((int)(bytes + growBytes))));
                             // The end pointer is rebuilt from the saved byte offset because
                             // ReAllocHGlobal may have moved the block.
-                            ptr2 = (delegate*<void>*)((nint)intPtr.ToPointer() + num);
-                            ptr = (delegate*<void>*)intPtr.ToPointer();
-                            uint num4 = *__pexit_list_size;
-                            uint num5;
-                            if (512U < num4)
+                            end = (delegate*<void>*)((nint)block.ToPointer() + usedBytes);
+                            begin = (delegate*<void>*)block.ToPointer();
+                            uint capacity = *__pexit_list_size;
+                            uint growEntries;
+                            if (512U < capacity)
                             {
-                                num5 = 512U;
+                                growEntries = 512U;
                             }
                             else
                             {
-                                num5 = num4;
+                                growEntries = capacity;
                             }
-                            *__pexit_list_size = num4 + num5;
+                            *__pexit_list_size = capacity + growEntries;
                         }
                         catch (OutOfMemoryException)
                         {
                             // If the larger reallocation throws OutOfMemoryException, a smaller
                             // one of four more entries (16 bytes) is tried. If that also throws,
                             // the outer handler leaves registered null and -1 is returned.
-                            IntPtr value4 = new IntPtr(unchecked((int)(*__pexit_list_size * 4U + 16U)));
-                            IntPtr value5 = new IntPtr(ptr);
-                            IntPtr intPtr3 = Marshal.ReAllocHGlobal(value5, value4);
-                            ptr2 = (delegate*<void>*)((nint)intPtr3.ToPointer() - (nint)ptr + (nint)ptr2);
-                            ptr = (delegate*<void>*)intPtr3.ToPointer();
+                            IntPtr smallerBlock = Marshal.ReAllocHGlobal(new IntPtr(begin), new IntPtr(unchecked((int)(*__pexit_list_size * 4U + 16U))));
+                            end = (delegate*<void>*)((nint)smallerBlock.ToPointer() - (nint)begin + (nint)end);
+                            begin = (delegate*<void>*)smallerBlock.ToPointer();
                             *__pexit_list_size = *__pexit_list_size + 4U;
                         }
                     }
-                    *(int*)ptr2 = (int)(void*)func;
-                    ptr2 = (delegate*<void>*)((nint)ptr2 + 4);
+                    *(int*)end = (int)(void*)func;
+                    end = (delegate*<void>*)((nint)end + 4);
                     // This is set only after the entry is written, so it serves as the success
                     // marker checked once the lock is released.
                     registered = func;
-                    *(int*)__ponexitbegin_e = (int)EncodePointer(ptr);
-                    *(int*)__ponexitend_e = (int)EncodePointer(ptr2);
+                    *(int*)__ponexitbegin_e = (int)EncodePointer(begin);
+                    *(int*)__ponexitend_e = (int)EncodePointer(end);
                 }
                 catch (OutOfMemoryException)
                 {
@@ -3160,11 +3150,10 @@ internal unsafe static partial class Module1
     [DebuggerStepThrough]
     internal static int _initatexit_m()
     {
-        bool flag = true;
         int result = 0;
         // Returns 1 only if the lock exists after a reference has been taken. Otherwise the list
         // is left unset and 0 is returned.
-        if (InitializeLock() == flag)
+        if (InitializeLock())
         {
             // 128 bytes hold 32 four-byte entries, which matches the capacity of 32 set below.
             // Begin and end start out equal, meaning the list is empty.
@@ -3181,10 +3170,9 @@ internal unsafe static partial class Module1
     [DebuggerStepThrough]
     internal static int _initatexit_app_domain()
     {
-        bool flag = true;
         // Unlike _initatexit_m, this returns 1 even when InitializeLock fails, and in that case
         // the app-domain list fields are left as they were.
-        if (InitializeLock() == flag)
+        if (InitializeLock())
         {
             IntPtr intPtr = Marshal.AllocHGlobal(128);
             __onexitbegin_app_domain = (delegate*<void>*)EncodePointer(intPtr.ToPointer());
