@@ -370,10 +370,11 @@ internal unsafe static partial class Module1
     internal static bool GetProxyInfo(mars.app.Callback* p, std.cx* _host, mars.comm.ProxyInfo* _proxy_info) => false;
 
     /// <summary>
-    /// Fills outArray with one element per managed string. ClearStringVector runs before inArray is read, and ResizeStringVector
-    /// is passed the length. Each string is then written to the 24-byte slot at index i, counted
-    /// from the first pointer, so ResizeStringVector must leave at least inArray.Length elements in place. A null
-    /// inArray throws NullReferenceException at Length, after ClearStringVector has already run.
+    /// Fills outArray with one element per managed string. ClearStringVector runs before inArray is
+    /// read, and ResizeStringVector is passed the length. Each string is then written to the
+    /// 24-byte slot at index i, counted from the first pointer, so ResizeStringVector must leave at
+    /// least inArray.Length elements in place. A null inArray throws NullReferenceException at
+    /// Length, after ClearStringVector has already run.
     /// </summary>
     internal static void _FillStdStrArray(std.el* outArray, string[] inArray)
     {
@@ -2065,8 +2066,8 @@ internal unsafe static partial class Module1
     internal static bool IsStringEmpty(std.cx* p) => *(int*)((nint)p + 16) == 0;
 
     /// <summary>
-    /// A self-move is skipped. With p equal to _Right, TidyString would act on the source before its
-    /// storage is read.
+    /// A self-move is skipped. With p equal to _Right, TidyString would act on the source before
+    /// its storage is read.
     /// </summary>
     internal static std.cx* MoveAssignString(std.cx* p, std.cx* _Right)
     {
@@ -2307,9 +2308,9 @@ internal unsafe static partial class Module1
     }
 
     /// <summary>
-    /// A null data pointer gives an empty bytes. Otherwise the length from AutoBufferLength is converted to int
-    /// first, so a length above int.MaxValue turns negative and the bytes allocation throws
-    /// OverflowException.
+    /// A null data pointer gives an empty array. Otherwise the length from AutoBufferLength is
+    /// converted to int first, so a length above int.MaxValue turns negative and the array
+    /// allocation throws OverflowException.
     /// </summary>
     internal static byte[] bufferToPlatformArray(AutoBuffer* autoBuffer)
     {
@@ -2490,9 +2491,9 @@ internal unsafe static partial class Module1
         if (inside)
         {
             first = (std.cx*)(*(int*)p);
-            // The element's index is kept instead of its address, so after GrowStringVector runs on a full
-            // vector the source is found again from the current first pointer. For example, _Val
-            // at first + 48 gives index 2, which is read back as the new first + 48.
+            // The element's index is kept instead of its address, so after GrowStringVector runs on
+            // a full vector the source is found again from the current first pointer. For example,
+            // _Val at first + 48 gives index 2, which is read back as the new first + 48.
             nint index = ((nint)_Val - (nint)first) / 24;
             if ((int)last == *(int*)((nint)p + 8))
             {
@@ -2503,8 +2504,8 @@ internal unsafe static partial class Module1
             where = slot;
             bool constructed = false;
             // where and slot both name the new slot, and the finally calls delete on them only when
-            // CopyConstructString did not finish. last is advanced only after the copy succeeds, so a failed copy
-            // adds no element.
+            // CopyConstructString did not finish. last is advanced only after the copy succeeds, so
+            // a failed copy adds no element.
             try
             {
                 if (slot == null)
@@ -2528,7 +2529,8 @@ internal unsafe static partial class Module1
         }
         else
         {
-            // A value from outside the vector does not move when GrowStringVector runs, so it is used directly.
+            // A value from outside the vector does not move when GrowStringVector runs, so it is
+            // used directly.
             if ((int)last == *(int*)((nint)p + 8))
             {
                 GrowStringVector(p, 1U);
@@ -2791,9 +2793,9 @@ internal unsafe static partial class Module1
     }
 
     /// <summary>
-    /// Undoes the moduleLoadCount increment of a failed load. Whether this call brought moduleLoadCount to zero is decided
-    /// before RunAppExitCallback, and only that caller runs bly afterwards. An exception raised
-    /// here is wrapped together with the original load failure.
+    /// Undoes the moduleLoadCount increment of a failed load. Whether this call brought
+    /// moduleLoadCount to zero is decided before RunAppExitCallback, and only that caller runs bly
+    /// afterwards. An exception raised here is wrapped together with the original load failure.
     /// </summary>
     [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
     [DebuggerStepThrough]
@@ -2849,8 +2851,8 @@ internal unsafe static partial class Module1
         {
             SetGcRootString((uj*)p, "The C++ module failed to load.\n");
             // The increment sits in the finally of an empty try inside a constrained region, so a
-            // thread abort cannot fall between incrementing moduleLoadCount and setting incremented. The catch then
-            // uses incremented to know whether the count has to be undone.
+            // thread abort cannot fall between incrementing moduleLoadCount and setting incremented.
+            // The catch then uses incremented to know whether the count has to be undone.
             RuntimeHelpers.PrepareConstrainedRegions();
             try
             {
@@ -2956,8 +2958,8 @@ internal unsafe static partial class Module1
 
     /// <summary>
     /// The first reference creates the lock object and resets the count, and each later call only
-    /// increments it. Every call must be balanced by RemoveLockReference, which calls ClearLockObject when the
-    /// count reaches zero.
+    /// increments it. Every call must be balanced by RemoveLockReference, which calls
+    /// ClearLockObject when the count reaches zero.
     /// </summary>
     [DebuggerStepThrough]
     [SecurityCritical]
