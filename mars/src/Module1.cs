@@ -367,7 +367,7 @@ internal unsafe static partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool GetProxyInfo(mars.app.Callback* p, std.cx* _host, mars.comm.ProxyInfo* _proxy_info) => false;
+    internal static bool GetProxyInfo(mars.app.Callback* p, std.@string* _host, mars.comm.ProxyInfo* _proxy_info) => false;
 
     /// <summary>
     /// Fills outArray with one element per managed string. ClearStringVector runs before inArray is
@@ -376,7 +376,7 @@ internal unsafe static partial class Module1
     /// least inArray.Length elements in place. A null inArray throws NullReferenceException at
     /// Length, after ClearStringVector has already run.
     /// </summary>
-    internal static void _FillStdStrArray(std.el* outArray, string[] inArray)
+    internal static void _FillStdStrArray(std.string_vector* outArray, string[] inArray)
     {
         ClearStringVector(outArray);
         ResizeStringVector(outArray, (uint)inArray.Length);
@@ -387,13 +387,13 @@ internal unsafe static partial class Module1
         }
     }
 
-    internal static void ClearUShortVector(std.ej* p) => *(int*)((nint)p + 4) = *(int*)p;
+    internal static void ClearUShortVector(std.ushort_vector* p) => *(int*)((nint)p + 4) = *(int*)p;
 
-    internal static ushort* GetUShortVectorItem(std.ej* p, uint _Pos) => (ushort*)unchecked((int)(_Pos * 2U) + *(int*)p);
+    internal static ushort* GetUShortVectorItem(std.ushort_vector* p, uint _Pos) => (ushort*)unchecked((int)(_Pos * 2U) + *(int*)p);
 
-    internal static void DestroyUShortVector(std.ej* p) => TidyUShortVector(p);
+    internal static void DestroyUShortVector(std.ushort_vector* p) => TidyUShortVector(p);
 
-    internal static std.ej* ConstructUShortVector(std.ej* p)
+    internal static std.ushort_vector* ConstructUShortVector(std.ushort_vector* p)
     {
         *(int*)p = 0;
         *(int*)((nint)p + 4) = 0;
@@ -427,9 +427,9 @@ internal unsafe static partial class Module1
 
     internal static mars_boost.ge* ConstructGe(mars_boost.ge* p) => p;
 
-    internal static void DestroyWStringVector(std.ek* p) => TidyWStringVector(p);
+    internal static void DestroyWStringVector(std.wstring_vector* p) => TidyWStringVector(p);
 
-    internal static std.ek* ConstructWStringVector(std.ek* p)
+    internal static std.wstring_vector* ConstructWStringVector(std.wstring_vector* p)
     {
         *(int*)p = 0;
         *(int*)((nint)p + 4) = 0;
@@ -437,11 +437,11 @@ internal unsafe static partial class Module1
         return p;
     }
 
-    internal static std.cx* GetStringVectorItem(std.el* p, uint _Pos) => (std.cx*)unchecked((int)(_Pos * 24U) + *(int*)p);
+    internal static std.@string* GetStringVectorItem(std.string_vector* p, uint _Pos) => (std.@string*)unchecked((int)(_Pos * 24U) + *(int*)p);
 
-    internal static void DestroyStringVector(std.el* p) => TidyStringVector(p);
+    internal static void DestroyStringVector(std.string_vector* p) => TidyStringVector(p);
 
-    internal static std.el* ConstructStringVector(std.el* p)
+    internal static std.string_vector* ConstructStringVector(std.string_vector* p)
     {
         *(int*)p = 0;
         *(int*)((nint)p + 4) = 0;
@@ -449,7 +449,7 @@ internal unsafe static partial class Module1
         return p;
     }
 
-    internal static uint GetStringSize(std.cx* p) => (uint)(*(int*)((nint)p + 16));
+    internal static uint GetStringSize(std.@string* p) => (uint)(*(int*)((nint)p + 16));
 
     internal static std.hi* ConstructCharAllocator(std.hi* p) => p;
 
@@ -477,11 +477,11 @@ internal unsafe static partial class Module1
     {
     }
 
-    internal static std.gr** GetIgMyEnd(std.ig* p) => (std.gr**)((nint)p + 8);
+    internal static std.wstring** GetIgMyEnd(std.ig* p) => (std.wstring**)((nint)p + 8);
 
-    internal static std.gr** GetIgMyLast(std.ig* p) => (std.gr**)((nint)p + 4);
+    internal static std.wstring** GetIgMyLast(std.ig* p) => (std.wstring**)((nint)p + 4);
 
-    internal static std.gr** GetIgMyFirst(std.ig* p) => (std.gr**)p;
+    internal static std.wstring** GetIgMyFirst(std.ig* p) => (std.wstring**)p;
 
     internal static std.ih* GetIgAllocator(std.ig* p) => (std.ih*)p;
 
@@ -524,7 +524,7 @@ internal unsafe static partial class Module1
     /// byte count that was allocated. All three pointers are then zeroed, so a second call does
     /// nothing.
     /// </summary>
-    internal static void TidyUShortVector(std.ej* p)
+    internal static void TidyUShortVector(std.ushort_vector* p)
     {
         ushort* first = (ushort*)(*(int*)p);
         if (first != null)
@@ -536,7 +536,7 @@ internal unsafe static partial class Module1
         }
     }
 
-    internal static void DestroyUShortRange(std.ej* p, ushort* _First, ushort* _Last)
+    internal static void DestroyUShortRange(std.ushort_vector* p, ushort* _First, ushort* _Last)
     {
     }
 
@@ -544,17 +544,17 @@ internal unsafe static partial class Module1
     /// Moves last back by _Count elements, and _Count must not exceed the size. No destructor runs
     /// for ushorts.
     /// </summary>
-    internal static void PopUShorts(std.ej* p, uint _Count) => *(int*)((nint)p + 4) = *(int*)((nint)p + 4) + unchecked((int)_Count) * -2;
+    internal static void PopUShorts(std.ushort_vector* p, uint _Count) => *(int*)((nint)p + 4) = *(int*)((nint)p + 4) + unchecked((int)_Count) * -2;
 
-    internal static uint GetUShortVectorSize(std.ej* p) => unchecked((uint)(*(int*)((nint)p + 4) - *(int*)p) >> 1);
+    internal static uint GetUShortVectorSize(std.ushort_vector* p) => unchecked((uint)(*(int*)((nint)p + 4) - *(int*)p) >> 1);
 
-    internal static std.bm* GetUShortVectorEnd(std.ej* p, std.bm* r)
+    internal static std.bm* GetUShortVectorEnd(std.ushort_vector* p, std.bm* r)
     {
         *(int*)r = *(int*)((nint)p + 4);
         return r;
     }
 
-    internal static std.bm* GetUShortVectorBegin(std.ej* p, std.bm* r)
+    internal static std.bm* GetUShortVectorBegin(std.ushort_vector* p, std.bm* r)
     {
         *(int*)r = *(int*)p;
         return r;
@@ -564,13 +564,13 @@ internal unsafe static partial class Module1
     {
     }
 
-    internal static std.cx** GetJqMyLast(std.jq* p) => (std.cx**)((nint)p + 4);
+    internal static std.@string** GetJqMyLast(std.jq* p) => (std.@string**)((nint)p + 4);
 
-    internal static std.cx** GetJqMyLastConst(std.jq* p) => (std.cx**)((nint)p + 4);
+    internal static std.@string** GetJqMyLastConst(std.jq* p) => (std.@string**)((nint)p + 4);
 
-    internal static std.cx** GetJqMyFirst(std.jq* p) => (std.cx**)p;
+    internal static std.@string** GetJqMyFirst(std.jq* p) => (std.@string**)p;
 
-    internal static std.cx** GetJqMyFirstConst(std.jq* p) => (std.cx**)p;
+    internal static std.@string** GetJqMyFirstConst(std.jq* p) => (std.@string**)p;
 
     internal static std.jr* GetJqAllocator(std.jq* p) => (std.jr*)p;
 
@@ -586,7 +586,7 @@ internal unsafe static partial class Module1
         return p;
     }
 
-    internal static void DestroyWStringRange(std.ek* p, std.gr* A_0, std.gr* A_1)
+    internal static void DestroyWStringRange(std.wstring_vector* p, std.wstring* A_0, std.wstring* A_1)
     {
     }
 
@@ -595,7 +595,7 @@ internal unsafe static partial class Module1
     /// inside.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool WStringVectorContains(std.ek* p, std.gr* _Ptr)
+    internal static bool WStringVectorContains(std.wstring_vector* p, std.wstring* _Ptr)
     {
         byte result;
         if ((nuint)_Ptr < (uint)(*(int*)((nint)p + 4)) && (uint)(*(int*)p) <= (nuint)_Ptr)
@@ -612,7 +612,7 @@ internal unsafe static partial class Module1
     /// <summary>
     /// The byte span is divided by the 24-byte element size, so last - first = 72 gives 3.
     /// </summary>
-    internal static uint GetStringVectorSize(std.el* p) => unchecked((uint)((*(int*)((nint)p + 4) - *(int*)p) / 24));
+    internal static uint GetStringVectorSize(std.string_vector* p) => unchecked((uint)((*(int*)((nint)p + 4) - *(int*)p) / 24));
 
     internal static void DestroyIcBxty(std.ic._Bxty* p)
     {
@@ -638,7 +638,7 @@ internal unsafe static partial class Module1
     /// The length is counted up to the first zero byte, as GetCStringLength does, and passed to
     /// AssignStringRange. _Ptr must be non-null and zero-terminated.
     /// </summary>
-    internal static std.cx* AssignCString(std.cx* p, sbyte* _Ptr)
+    internal static std.@string* AssignCString(std.@string* p, sbyte* _Ptr)
     {
         sbyte* end;
         uint length;
@@ -666,7 +666,7 @@ internal unsafe static partial class Module1
     /// the source's slot zeroed, so only p refers to the block. Size and capacity are copied in
     /// both cases before TidyString is applied to the source.
     /// </summary>
-    internal static void MoveStringStorage(std.cx* p, std.cx* _Right)
+    internal static void MoveStringStorage(std.@string* p, std.@string* _Right)
     {
         if (*(int*)((nint)_Right + 20) < 16U)
         {
@@ -691,11 +691,11 @@ internal unsafe static partial class Module1
 
     internal static std.ih* GetJzAllocator(std.jz* p) => (std.ih*)p;
 
-    internal static void DeallocateWStrings(std.ih* p, std.gr* _Ptr, uint _Count) => Deallocate(_Ptr, _Count, 24U);
+    internal static void DeallocateWStrings(std.ih* p, std.wstring* _Ptr, uint _Count) => Deallocate(_Ptr, _Count, 24U);
 
-    internal static std.gr** GetIgMyLastConst(std.ig* p) => (std.gr**)((nint)p + 4);
+    internal static std.wstring** GetIgMyLastConst(std.ig* p) => (std.wstring**)((nint)p + 4);
 
-    internal static std.gr** GetIgMyFirstConst(std.ig* p) => (std.gr**)p;
+    internal static std.wstring** GetIgMyFirstConst(std.ig* p) => (std.wstring**)p;
 
     internal static std.ka* GetIgValue(std.ig* p) => (std.ka*)p;
 
@@ -730,7 +730,7 @@ internal unsafe static partial class Module1
     /// that case, or when the request is larger, _Count itself is used. With capacity 10, a request
     /// of 11 gives 15 and a request of 20 gives 20.
     /// </summary>
-    internal static uint CalculateUShortGrowth(std.ej* p, uint _Count)
+    internal static uint CalculateUShortGrowth(std.ushort_vector* p, uint _Count)
     {
         uint oldCapacity = unchecked((uint)(*(int*)((nint)p + 8) - *(int*)p >> 1));
         uint half = oldCapacity >> 1;
@@ -759,15 +759,15 @@ internal unsafe static partial class Module1
     /// 2147483647 is uint.MaxValue / 2, the largest ushort or wide-char count whose byte size still
     /// fits in 32 bits.
     /// </summary>
-    internal static uint GetUShortVectorMaxSize(std.ej* p) => 2147483647U;
+    internal static uint GetUShortVectorMaxSize(std.ushort_vector* p) => 2147483647U;
 
-    internal static uint GetUShortVectorUnusedCapacity(std.ej* p) => unchecked((uint)(*(int*)((nint)p + 8) - *(int*)((nint)p + 4) >> 1));
+    internal static uint GetUShortVectorUnusedCapacity(std.ushort_vector* p) => unchecked((uint)(*(int*)((nint)p + 8) - *(int*)((nint)p + 4) >> 1));
 
     internal static std.jr* GetKwAllocator(std.kw* p) => (std.jr*)p;
 
-    internal static void DeallocateStrings(std.jr* p, std.cx* _Ptr, uint _Count) => Deallocate(_Ptr, _Count, 24U);
+    internal static void DeallocateStrings(std.jr* p, std.@string* _Ptr, uint _Count) => Deallocate(_Ptr, _Count, 24U);
 
-    internal static std.cx** GetJqMyEnd(std.jq* p) => (std.cx**)((nint)p + 8);
+    internal static std.@string** GetJqMyEnd(std.jq* p) => (std.@string**)((nint)p + 8);
 
     internal static std.kx* GetJqValue(std.jq* p) => (std.kx*)p;
 
@@ -776,7 +776,7 @@ internal unsafe static partial class Module1
     /// <summary>
     /// The same growth rule for 24-byte elements, with 178956970 as the limit.
     /// </summary>
-    internal static uint CalculateWStringGrowth(std.ek* p, uint _Count)
+    internal static uint CalculateWStringGrowth(std.wstring_vector* p, uint _Count)
     {
         uint oldCapacity = unchecked((uint)((*(int*)((nint)p + 8) - *(int*)p) / 24));
         uint half = oldCapacity >> 1;
@@ -805,16 +805,16 @@ internal unsafe static partial class Module1
     /// 178956970 is uint.MaxValue / 24 rounded down. It is the largest count whose byte size,
     /// 4294967280, still fits in 32 bits, and all the 24-byte limits here use it.
     /// </summary>
-    internal static uint GetWStringVectorMaxSize(std.ek* p) => 178956970U;
+    internal static uint GetWStringVectorMaxSize(std.wstring_vector* p) => 178956970U;
 
-    internal static uint GetWStringVectorSize(std.ek* p) => unchecked((uint)((*(int*)((nint)p + 4) - *(int*)p) / 24));
+    internal static uint GetWStringVectorSize(std.wstring_vector* p) => unchecked((uint)((*(int*)((nint)p + 4) - *(int*)p) / 24));
 
-    internal static uint GetWStringVectorUnusedCapacity(std.ek* p) => unchecked((uint)((*(int*)((nint)p + 8) - *(int*)((nint)p + 4)) / 24));
+    internal static uint GetWStringVectorUnusedCapacity(std.wstring_vector* p) => unchecked((uint)((*(int*)((nint)p + 8) - *(int*)((nint)p + 4)) / 24));
 
     /// <summary>
     /// The same growth rule as CalculateWStringGrowth, applied to the narrow string vector.
     /// </summary>
-    internal static uint CalculateStringGrowth(std.el* p, uint _Count)
+    internal static uint CalculateStringGrowth(std.string_vector* p, uint _Count)
     {
         uint oldCapacity = unchecked((uint)((*(int*)((nint)p + 8) - *(int*)p) / 24));
         uint half = oldCapacity >> 1;
@@ -839,9 +839,9 @@ internal unsafe static partial class Module1
         return result;
     }
 
-    internal static uint GetStringVectorMaxSize(std.el* p) => 178956970U;
+    internal static uint GetStringVectorMaxSize(std.string_vector* p) => 178956970U;
 
-    internal static uint GetStringVectorUnusedCapacity(std.el* p) => unchecked((uint)((*(int*)((nint)p + 8) - *(int*)((nint)p + 4)) / 24));
+    internal static uint GetStringVectorUnusedCapacity(std.string_vector* p) => unchecked((uint)((*(int*)((nint)p + 8) - *(int*)((nint)p + 4)) / 24));
 
     internal static void DeallocateWideChars(std.lc* p, char* _Ptr, uint _Count) => Deallocate(_Ptr, _Count, 2U);
 
@@ -875,7 +875,7 @@ internal unsafe static partial class Module1
     /// end is size * 2 bytes on. A null _Ptr is never inside.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool WStringInside(std.gr* p, char* _Ptr)
+    internal static bool WStringInside(std.wstring* p, char* _Ptr)
     {
         bool result;
         if (_Ptr != null)
@@ -914,7 +914,7 @@ internal unsafe static partial class Module1
     /// Writes the size, then a zero char at index _Newsize. The buffer must already have room for
     /// _Newsize + 1 chars.
     /// </summary>
-    internal static void SetWStringSize(std.gr* p, uint _Newsize)
+    internal static void SetWStringSize(std.wstring* p, uint _Newsize)
     {
         *(int*)((nint)p + 16) = (int)_Newsize;
         char* data;
@@ -933,7 +933,7 @@ internal unsafe static partial class Module1
     /// The same move for wide strings. The inline buffer holds 8 chars, so a capacity below 8 means
     /// inline, and (size + 1) * 2 bytes are copied; a size of 3 copies 8 bytes.
     /// </summary>
-    internal static void MoveWStringStorage(std.gr* p, std.gr* _Right)
+    internal static void MoveWStringStorage(std.wstring* p, std.wstring* _Right)
     {
         if (*(int*)((nint)_Right + 20) < 8U)
         {
@@ -961,7 +961,7 @@ internal unsafe static partial class Module1
     /// size bytes.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool StringInside(std.cx* p, sbyte* _Ptr)
+    internal static bool StringInside(std.@string* p, sbyte* _Ptr)
     {
         bool result;
         if (_Ptr != null)
@@ -1000,7 +1000,7 @@ internal unsafe static partial class Module1
     /// Returns the smaller of _Size and the chars left after _Off. With size 10, _Off 4 and _Size
     /// 100, the result is 6. _Off must not exceed the size, because the subtraction is unsigned.
     /// </summary>
-    internal static uint ClampStringSuffixSize(std.cx* p, uint _Off, uint _Size)
+    internal static uint ClampStringSuffixSize(std.@string* p, uint _Off, uint _Size)
     {
         uint size;
         if (_Size > (uint)(*(int*)((nint)p + 16) - _Off))
@@ -1019,15 +1019,15 @@ internal unsafe static partial class Module1
     /// terminator, still fit. The wide maximum of 2147483646 is one below its allocator's limit in
     /// the same way.
     /// </summary>
-    internal static uint GetStringMaxSize(std.cx* p) => 4294967294U;
+    internal static uint GetStringMaxSize(std.@string* p) => 4294967294U;
 
     internal static std.ka* GetJzValue(std.jz* p) => (std.ka*)p;
 
     internal static uint GetWStringAllocatorMaxSize(std.ih* p, std._Nil A_0) => 178956970U;
 
-    internal static std.gr* AllocateWStrings(std.ih* p, uint _Count) => (std.gr*)Allocate(_Count, 24U, true);
+    internal static std.wstring* AllocateWStrings(std.ih* p, uint _Count) => (std.wstring*)Allocate(_Count, 24U, true);
 
-    internal static std.gr** GetIgMyEndConst(std.ig* p) => (std.gr**)((nint)p + 8);
+    internal static std.wstring** GetIgMyEndConst(std.ig* p) => (std.wstring**)((nint)p + 8);
 
     internal static std.ka* GetIgValueConst(std.ig* p) => (std.ka*)p;
 
@@ -1041,7 +1041,7 @@ internal unsafe static partial class Module1
 
     internal static ushort** GetIlMyEndConst(std.il* p) => (ushort**)((nint)p + 8);
 
-    internal static uint GetUShortVectorCapacity(std.ej* p) => unchecked((uint)(*(int*)((nint)p + 8) - *(int*)p >> 1));
+    internal static uint GetUShortVectorCapacity(std.ushort_vector* p) => unchecked((uint)(*(int*)((nint)p + 8) - *(int*)p >> 1));
 
     internal static ushort* AllocateUShorts(std.kd* p, uint _Count) => (ushort*)Allocate(_Count, 2U, true);
 
@@ -1056,19 +1056,19 @@ internal unsafe static partial class Module1
 
     internal static uint GetStringAllocatorMaxSize(std.jr* p, std._Nil A_0) => 178956970U;
 
-    internal static std.cx* AllocateStrings(std.jr* p, uint _Count) => (std.cx*)Allocate(_Count, 24U, true);
+    internal static std.@string* AllocateStrings(std.jr* p, uint _Count) => (std.@string*)Allocate(_Count, 24U, true);
 
-    internal static std.cx** GetJqMyEndConst(std.jq* p) => (std.cx**)((nint)p + 8);
+    internal static std.@string** GetJqMyEndConst(std.jq* p) => (std.@string**)((nint)p + 8);
 
     internal static std.jr* GetJqAllocatorConst(std.jq* p) => (std.jr*)p;
 
-    internal static uint GetWStringVectorCapacity(std.ek* p) => unchecked((uint)((*(int*)((nint)p + 8) - *(int*)p) / 24));
+    internal static uint GetWStringVectorCapacity(std.wstring_vector* p) => unchecked((uint)((*(int*)((nint)p + 8) - *(int*)p) / 24));
 
-    internal static void DeallocateWStrings(std.lo* p, std.gr* _Ptr, uint _Count) => Deallocate(_Ptr, _Count, 24U);
+    internal static void DeallocateWStrings(std.lo* p, std.wstring* _Ptr, uint _Count) => Deallocate(_Ptr, _Count, 24U);
 
-    internal static uint GetStringVectorCapacity(std.el* p) => unchecked((uint)((*(int*)((nint)p + 8) - *(int*)p) / 24));
+    internal static uint GetStringVectorCapacity(std.string_vector* p) => unchecked((uint)((*(int*)((nint)p + 8) - *(int*)p) / 24));
 
-    internal static void DeallocateStrings(std.lp* p, std.cx* _Ptr, uint _Count) => Deallocate(_Ptr, _Count, 24U);
+    internal static void DeallocateStrings(std.lp* p, std.@string* _Ptr, uint _Count) => Deallocate(_Ptr, _Count, 24U);
 
     internal static std.ic* GetHyValue(std.hy* p) => (std.ic*)p;
 
@@ -1091,7 +1091,7 @@ internal unsafe static partial class Module1
     /// <summary>
     /// Wide counterpart of ClampStringSuffixSize, counted in chars.
     /// </summary>
-    internal static uint ClampWStringSuffixSize(std.gr* p, uint _Off, uint _Size)
+    internal static uint ClampWStringSuffixSize(std.wstring* p, uint _Off, uint _Size)
     {
         uint size;
         if (_Size > (uint)(*(int*)((nint)p + 16) - _Off))
@@ -1105,7 +1105,7 @@ internal unsafe static partial class Module1
         return size;
     }
 
-    internal static uint GetWStringMaxSize(std.gr* p) => 2147483646U;
+    internal static uint GetWStringMaxSize(std.wstring* p) => 2147483646U;
 
     internal static void DeallocateWideChars(std.lf* p, char* _Ptr, uint _Count) => Deallocate(_Ptr, _Count, 2U);
 
@@ -1129,9 +1129,9 @@ internal unsafe static partial class Module1
 
     internal static uint GetAllocatorMaxSize(std.lp* _Al) => 178956970U;
 
-    internal static std.gr* AllocateWStrings(std.lo* p, uint _Count) => (std.gr*)Allocate(_Count, 24U, true);
+    internal static std.wstring* AllocateWStrings(std.lo* p, uint _Count) => (std.wstring*)Allocate(_Count, 24U, true);
 
-    internal static std.cx* AllocateStrings(std.lp* p, uint _Count) => (std.cx*)Allocate(_Count, 24U, true);
+    internal static std.@string* AllocateStrings(std.lp* p, uint _Count) => (std.@string*)Allocate(_Count, 24U, true);
 
     internal static std.ic* GetHyValueConst(std.hy* p) => (std.ic*)p;
 
@@ -1173,13 +1173,13 @@ internal unsafe static partial class Module1
         return p;
     }
 
-    internal static std.gr* AddressOfWString(std.gr* _Val) => _Val;
+    internal static std.wstring* AddressOfWString(std.wstring* _Val) => _Val;
 
-    internal static std.gr* UnfancyWString(std.gr* _Ptr) => _Ptr;
+    internal static std.wstring* UnfancyWString(std.wstring* _Ptr) => _Ptr;
 
-    internal static std.gr* ForwardWString(std.gr* _Arg) => _Arg;
+    internal static std.wstring* ForwardWString(std.wstring* _Arg) => _Arg;
 
-    internal static void DefaultConstructStrings(std.cx* _First, uint _Count, std.jr* _Al)
+    internal static void DefaultConstructStrings(std.@string* _First, uint _Count, std.jr* _Al)
     {
         std.bu p;
         ValueConstructStrings(_First, _Count, _Al, p);
@@ -1187,7 +1187,7 @@ internal unsafe static partial class Module1
 
     internal static std.jt* ForwardJt(std.jt* _Arg) => _Arg;
 
-    internal static std.cx* ForwardString(std.cx* _Arg) => _Arg;
+    internal static std.@string* ForwardString(std.@string* _Arg) => _Arg;
 
     internal static std.jz* ConstructJz(std.jz* p, std._Zero_then_variadic_args_t A_0)
     {
@@ -1250,16 +1250,16 @@ internal unsafe static partial class Module1
     /// 6 bytes, and the result is _Ptr plus 6 bytes. memmove allows the ranges to overlap, and the
     /// ushort copy helpers below follow the same pattern.
     /// </summary>
-    internal static ushort* UmoveUShorts(std.ej* p, ushort* _First, ushort* _Last, ushort* _Ptr)
+    internal static ushort* UmoveUShorts(std.ushort_vector* p, ushort* _First, ushort* _Last, ushort* _Ptr)
     {
         uint bytes = unchecked((uint)((nint)_Last - (nint)_First));
         memmove((void*)_Ptr, (void*)_First, bytes);
         return (ushort*)(bytes + (uint)_Ptr);
     }
 
-    internal static std.gr* UmoveWStrings(std.ek* p, std.gr* _First, std.gr* _Last, std.gr* _Ptr) => UninitializedMoveWStrings(_First, _Last, _Ptr, (std.ih*)p);
+    internal static std.wstring* UmoveWStrings(std.wstring_vector* p, std.wstring* _First, std.wstring* _Last, std.wstring* _Ptr) => UninitializedMoveWStrings(_First, _Last, _Ptr, (std.ih*)p);
 
-    internal static std.cx* UmoveStrings(std.el* p, std.cx* _First, std.cx* _Last, std.cx* _Ptr) => UninitializedMoveStrings(_First, _Last, _Ptr, (std.jr*)p);
+    internal static std.@string* UmoveStrings(std.string_vector* p, std.@string* _First, std.@string* _Last, std.@string* _Ptr) => UninitializedMoveStrings(_First, _Last, _Ptr, (std.jr*)p);
 
     internal static void ConstructWideCharPtr(std.lc* p, char** _Ptr, char** r)
     {
@@ -1429,7 +1429,7 @@ internal unsafe static partial class Module1
     [SpecialName]
     internal static std.li* AssignLi(std.li* p, std.li* A_0) => p;
 
-    internal static std.cx* UnfancyString(std.cx* _Ptr) => _Ptr;
+    internal static std.@string* UnfancyString(std.@string* _Ptr) => _Ptr;
 
     internal static mars_boost.detail.sp_any_pointer* ConstructSpAnyPointer(mars_boost.detail.sp_any_pointer* p, mars_boost.ee* A_0) => p;
 
@@ -1473,17 +1473,17 @@ internal unsafe static partial class Module1
         return (ushort*)(bytes + (uint)_Dest);
     }
 
-    internal static std.gr* UnwrapWString(std.gr* _Src) => _Src;
+    internal static std.wstring* UnwrapWString(std.wstring* _Src) => _Src;
 
-    internal static std.gr** SeekWStringIterator(std.gr** _Dest, std.gr* _Src)
+    internal static std.wstring** SeekWStringIterator(std.wstring** _Dest, std.wstring* _Src)
     {
         *(int*)_Dest = (int)_Src;
         return _Dest;
     }
 
-    internal static std.cx* UnwrapString(std.cx* _Src) => _Src;
+    internal static std.@string* UnwrapString(std.@string* _Src) => _Src;
 
-    internal static std.cx** SeekStringIterator(std.cx** _Dest, std.cx* _Src)
+    internal static std.@string** SeekStringIterator(std.@string** _Dest, std.@string* _Src)
     {
         *(int*)_Dest = (int)_Src;
         return _Dest;
@@ -1661,9 +1661,9 @@ internal unsafe static partial class Module1
 
     internal static mars_boost.mpl.bz* ConstructBz(mars_boost.mpl.bz* p) => p;
 
-    internal static std.gr* MoveWString(std.gr* _Arg) => _Arg;
+    internal static std.wstring* MoveWString(std.wstring* _Arg) => _Arg;
 
-    internal static std.cx* MoveString(std.cx* _Arg) => _Arg;
+    internal static std.@string* MoveString(std.@string* _Arg) => _Arg;
 
     internal static ushort* CopyMemmoveUShorts(ushort* _First, ushort* _Last, ushort* _Dest)
     {
@@ -2039,7 +2039,7 @@ internal unsafe static partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool getifaddrs_ipv4_hotspot(std.cx* _ifname, std.cx* _ifip) => false;
+    internal static bool getifaddrs_ipv4_hotspot(std.@string* _ifname, std.@string* _ifip) => false;
 
     /// <summary>
     /// Hands the buffer pointer to the caller and zeros the slot, so a later FreeCharBuffer on this
@@ -2063,13 +2063,13 @@ internal unsafe static partial class Module1
     }
     
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool IsStringEmpty(std.cx* p) => *(int*)((nint)p + 16) == 0;
+    internal static bool IsStringEmpty(std.@string* p) => *(int*)((nint)p + 16) == 0;
 
     /// <summary>
     /// A self-move is skipped. With p equal to _Right, TidyString would act on the source before
     /// its storage is read.
     /// </summary>
-    internal static std.cx* MoveAssignString(std.cx* p, std.cx* _Right)
+    internal static std.@string* MoveAssignString(std.@string* p, std.@string* _Right)
     {
         if (p != _Right)
         {
@@ -2087,7 +2087,7 @@ internal unsafe static partial class Module1
     /// The end iterator is data + size, with data chosen by the same capacity-16 rule used
     /// elsewhere.
     /// </summary>
-    internal static std.su* GetStringEnd(std.cx* p, std.su* r)
+    internal static std.su* GetStringEnd(std.@string* p, std.su* r)
     {
         sbyte* data;
         if (*(int*)((nint)p + 20) >= 16U)
@@ -2102,7 +2102,7 @@ internal unsafe static partial class Module1
         return r;
     }
 
-    internal static std.su* GetStringBegin(std.cx* p, std.su* r)
+    internal static std.su* GetStringBegin(std.@string* p, std.su* r)
     {
         sbyte* data;
         if (*(int*)((nint)p + 20) >= 16U)
@@ -2192,16 +2192,16 @@ internal unsafe static partial class Module1
 
     internal static sbyte* getIsoPath(sbyte* root_path) => root_path;
 
-    internal static void ResizeString(std.cx* p, uint _Newsize) => ResizeString(p, _Newsize, (sbyte)0);
+    internal static void ResizeString(std.@string* p, uint _Newsize) => ResizeString(p, _Newsize, (sbyte)0);
 
-    internal static uint GetStringLength(std.cx* p) => (uint)(*(int*)((nint)p + 16));
+    internal static uint GetStringLength(std.@string* p) => (uint)(*(int*)((nint)p + 16));
 
-    internal static std.cx* AssignString(std.cx* p, std.cx* _Right) => AssignStringRange(p, _Right, 0U, uint.MaxValue);
+    internal static std.@string* AssignString(std.@string* p, std.@string* _Right) => AssignStringRange(p, _Right, 0U, uint.MaxValue);
 
     /// <summary>
     /// Wide counterpart of AssignCString, with the length counted in chars.
     /// </summary>
-    internal static std.gr* AssignWString(std.gr* p, char* _Ptr)
+    internal static std.wstring* AssignWString(std.wstring* p, char* _Ptr)
     {
         char* end;
         uint length;
@@ -2222,7 +2222,7 @@ internal unsafe static partial class Module1
         return AssignWStringRange(p, _Ptr, length);
     }
 
-    internal static void ShortlinkPack(std.cx* _url, std.ts* _headers, AutoBuffer* _body, AutoBuffer* _extension, AutoBuffer* _out_buff, mars.stn.shortlink_tracker* _tracker) => ShortlinkPackImpl(0, _url, _headers, _body, _extension, _out_buff, _tracker);
+    internal static void ShortlinkPack(std.@string* _url, std.ts* _headers, AutoBuffer* _body, AutoBuffer* _extension, AutoBuffer* _out_buff, mars.stn.shortlink_tracker* _tracker) => ShortlinkPackImpl(0, _url, _headers, _body, _extension, _out_buff, _tracker);
 
     internal static std.tv* GetMapBegin(std.tu* p, std.tv* r)
     {
@@ -2444,7 +2444,7 @@ internal unsafe static partial class Module1
         }
     }
 
-    internal static void ReportLonglinkError(uwpStnCallback* p, mars.stn.ErrCmdType _err_type, int _err_code, std.cx* _ip, ushort _port, ulong last_noop_rtt, ulong recv_elapsetime)
+    internal static void ReportLonglinkError(uwpStnCallback* p, mars.stn.ErrCmdType _err_type, int _err_code, std.@string* _ip, ushort _port, ulong last_noop_rtt, ulong recv_elapsetime)
     {
     }
 
@@ -2470,14 +2470,14 @@ internal unsafe static partial class Module1
     /// Appends a copy of *_Val. The vector is three 4-byte pointers: first at offset 0, last at 4
     /// and end of storage at 8. Elements are 24 bytes.
     /// </summary>
-    internal static void PushBackString(std.el* p, std.cx* _Val)
+    internal static void PushBackString(std.string_vector* p, std.@string* _Val)
     {
-        std.cx* last = (std.cx*)(*(int*)((nint)p + 4));
+        std.@string* last = (std.@string*)(*(int*)((nint)p + 4));
         bool inside;
-        std.cx* first;
-        std.cx* slot;
-        std.cx* source;
-        std.cx* where;
+        std.@string* first;
+        std.@string* slot;
+        std.@string* source;
+        std.@string* where;
         // _Val may point at an element of this same vector. Membership in [first, last) decides
         // which path is taken.
         if (_Val < last && (uint)(*(int*)p) <= (nuint)_Val)
@@ -2490,7 +2490,7 @@ internal unsafe static partial class Module1
         }
         if (inside)
         {
-            first = (std.cx*)(*(int*)p);
+            first = (std.@string*)(*(int*)p);
             // The element's index is kept instead of its address, so after GrowStringVector runs on
             // a full vector the source is found again from the current first pointer. For example,
             // _Val at first + 48 gives index 2, which is read back as the new first + 48.
@@ -2499,8 +2499,8 @@ internal unsafe static partial class Module1
             {
                 GrowStringVector(p, 1U);
             }
-            slot = (std.cx*)(*(int*)((nint)p + 4));
-            source = (std.cx*)(index * 24 + *(int*)p);
+            slot = (std.@string*)(*(int*)((nint)p + 4));
+            source = (std.@string*)(index * 24 + *(int*)p);
             where = slot;
             bool constructed = false;
             // where and slot both name the new slot, and the finally calls delete on them only when
@@ -2535,7 +2535,7 @@ internal unsafe static partial class Module1
             {
                 GrowStringVector(p, 1U);
             }
-            AllocatorConstructStringCopy((std.lp*)p, (std.cx*)(*(int*)((nint)p + 4)), _Val);
+            AllocatorConstructStringCopy((std.lp*)p, (std.@string*)(*(int*)((nint)p + 4)), _Val);
             *(int*)((nint)p + 4) += 24;
         }
     }
@@ -2544,7 +2544,7 @@ internal unsafe static partial class Module1
     /// Takes over the three pointers and zeros the source's, so only p frees the storage.
     /// MoveStringVector does the same.
     /// </summary>
-    internal static std.el* ConstructStringVector(std.el* p, std.el* _Right)
+    internal static std.string_vector* ConstructStringVector(std.string_vector* p, std.string_vector* _Right)
     {
         *(int*)p = *(int*)_Right;
         *(int*)((nint)p + 4) = *(int*)((nint)_Right + 4);
@@ -2555,12 +2555,12 @@ internal unsafe static partial class Module1
         return p;
     }
 
-    internal static void DestroyStringRange(std.el* p, std.cx* A_0, std.cx* A_1)
+    internal static void DestroyStringRange(std.string_vector* p, std.@string* A_0, std.@string* A_1)
     {
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool StringVectorContains(std.el* p, std.cx* _Ptr)
+    internal static bool StringVectorContains(std.string_vector* p, std.@string* _Ptr)
     {
         byte result;
         if ((nuint)_Ptr < (uint)(*(int*)((nint)p + 4)) && (uint)(*(int*)p) <= (nuint)_Ptr)
@@ -2574,7 +2574,7 @@ internal unsafe static partial class Module1
         return result != 0;
     }
 
-    internal static void MoveStringVector(std.el* p, std.el* _Right, std.bn __unnamed001)
+    internal static void MoveStringVector(std.string_vector* p, std.string_vector* _Right, std.bn __unnamed001)
     {
         *(int*)p = *(int*)_Right;
         *(int*)((nint)p + 4) = *(int*)((nint)_Right + 4);
@@ -2588,14 +2588,14 @@ internal unsafe static partial class Module1
     {
     }
 
-    internal static std.cx* AddressOfString(std.cx* _Val) => _Val;
+    internal static std.@string* AddressOfString(std.@string* _Val) => _Val;
 
-    internal static void ConstructStringInPlace(std.jr* p, std.cx* _Ptr, std.cx* r)
+    internal static void ConstructStringInPlace(std.jr* p, std.@string* _Ptr, std.@string* r)
     {
         AllocatorConstructStringCopy((std.lp*)p, _Ptr, r);
     }
 
-    internal static void ConstructStringMove(std.jr* p, std.cx* _Ptr, std.cx* r)
+    internal static void ConstructStringMove(std.jr* p, std.@string* _Ptr, std.@string* r)
     {
         AllocatorConstructStringMove((std.lp*)p, _Ptr, r);
     }
@@ -2610,18 +2610,18 @@ internal unsafe static partial class Module1
         return p;
     }
 
-    internal static std.el* MoveStringVectorRef(std.el* _Arg) => _Arg;
+    internal static std.string_vector* MoveStringVectorRef(std.string_vector* _Arg) => _Arg;
 
-    internal static std.cx* ForwardStringValue(std.cx* _Arg) => _Arg;
+    internal static std.@string* ForwardStringValue(std.@string* _Arg) => _Arg;
 
-    internal static void ConstructStringInPlace(std.lp* _Al, std.cx* _Ptr, std.cx* p)
+    internal static void ConstructStringInPlace(std.lp* _Al, std.@string* _Ptr, std.@string* p)
     {
         AllocatorConstructStringCopy(_Al, _Ptr, p);
     }
 
-    internal static std.cx* MoveStringValue(std.cx* _Arg) => _Arg;
+    internal static std.@string* MoveStringValue(std.@string* _Arg) => _Arg;
 
-    internal static void ConstructStringMove(std.lp* _Al, std.cx* _Ptr, std.cx* p)
+    internal static void ConstructStringMove(std.lp* _Al, std.@string* _Ptr, std.@string* p)
     {
         AllocatorConstructStringMove(_Al, _Ptr, p);
     }

@@ -91,31 +91,31 @@ internal unsafe static partial class Module1
     internal static void _exit_callback() { }
     internal static void _cexit() { }
     internal static void ReleaseCountedBase(mars_boost.detail.sp_counted_base* pi) { }
-    internal static void ClearStringVector(std.el* p) { }
-    internal static void ResizeStringVector(std.el* p, uint count) { }
-    internal static void CopyConstructString(std.cx* p, std.cx* right) { }
-    internal static void TidyWStringVector(std.ek* p) { }
-    internal static void TidyStringVector(std.el* p) { }
-    internal static void GrowStringVector(std.el* p, uint count) { }
-    internal static void TidyWString(std.gr* p, bool built, uint size) { }
-    internal static std.gr* AssignWStringRange(std.gr* p, char* ptr, uint count) => p;
-    internal static void TidyString(std.cx* p, bool built, uint size) { }
-    internal static std.cx* AssignStringRange(std.cx* p, sbyte* ptr, uint count) => p;
-    internal static std.cx* AssignStringRange(std.cx* p, std.cx* right, uint offset, uint count) => p;
-    internal static void ValueConstructStrings(std.cx* first, uint count, std.jr* al, std.bu tag) { }
-    internal static std.gr* UninitializedMoveWStrings(std.gr* first, std.gr* last, std.gr* dest, std.ih* al) => dest;
-    internal static std.cx* UninitializedMoveStrings(std.cx* first, std.cx* last, std.cx* dest, std.jr* al) => dest;
+    internal static void ClearStringVector(std.string_vector* p) { }
+    internal static void ResizeStringVector(std.string_vector* p, uint count) { }
+    internal static void CopyConstructString(std.@string* p, std.@string* right) { }
+    internal static void TidyWStringVector(std.wstring_vector* p) { }
+    internal static void TidyStringVector(std.string_vector* p) { }
+    internal static void GrowStringVector(std.string_vector* p, uint count) { }
+    internal static void TidyWString(std.wstring* p, bool built, uint size) { }
+    internal static std.wstring* AssignWStringRange(std.wstring* p, char* ptr, uint count) => p;
+    internal static void TidyString(std.@string* p, bool built, uint size) { }
+    internal static std.@string* AssignStringRange(std.@string* p, sbyte* ptr, uint count) => p;
+    internal static std.@string* AssignStringRange(std.@string* p, std.@string* right, uint offset, uint count) => p;
+    internal static void ValueConstructStrings(std.@string* first, uint count, std.jr* al, std.bu tag) { }
+    internal static std.wstring* UninitializedMoveWStrings(std.wstring* first, std.wstring* last, std.wstring* dest, std.ih* al) => dest;
+    internal static std.@string* UninitializedMoveStrings(std.@string* first, std.@string* last, std.@string* dest, std.jr* al) => dest;
     internal static void CopyInto(mars_boost.detail.variant.copy_into* visitor, mars_boost.ec* operand, int tag) { }
     internal static void CopyInto(mars_boost.detail.variant.copy_into* visitor, mars_boost.signals2.detail.foreign_void_shared_ptr* operand, int tag) { }
     internal static void CopyInto(mars_boost.detail.variant.copy_into* visitor, mars_boost.eb* operand, int tag) { }
     internal static void CopyInto(mars_boost.detail.variant.copy_into* visitor, mars_boost.ef* operand, int tag) { }
     internal static void CopyInto(mars_boost.detail.variant.copy_into* visitor, mars_boost.signals2.detail.foreign_void_weak_ptr* operand, int tag) { }
     internal static void LonglinkPackImpl(int channel, uint cmdid, uint seq, AutoBuffer* body, AutoBuffer* extension, AutoBuffer* packed, mars.stn.longlink_tracker* tracker) { }
-    internal static void ResizeString(std.cx* p, uint size, sbyte ch) { }
-    internal static void ShortlinkPackImpl(int channel, std.cx* url, std.ts* headers, AutoBuffer* body, AutoBuffer* extension, AutoBuffer* outBuffer, mars.stn.shortlink_tracker* tracker) { }
+    internal static void ResizeString(std.@string* p, uint size, sbyte ch) { }
+    internal static void ShortlinkPackImpl(int channel, std.@string* url, std.ts* headers, AutoBuffer* body, AutoBuffer* extension, AutoBuffer* outBuffer, mars.stn.shortlink_tracker* tracker) { }
     internal static void IncrementMapConstIterator(std.tx* p) { }
-    internal static void AllocatorConstructStringCopy(std.lp* al, std.cx* ptr, std.cx* value) { }
-    internal static void AllocatorConstructStringMove(std.lp* al, std.cx* ptr, std.cx* value) { }
+    internal static void AllocatorConstructStringCopy(std.lp* al, std.@string* ptr, std.@string* value) { }
+    internal static void AllocatorConstructStringMove(std.lp* al, std.@string* ptr, std.@string* value) { }
     internal static bool bld() => false;
     internal static bool ble() => false;
     internal static void blh() { }

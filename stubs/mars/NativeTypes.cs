@@ -127,13 +127,8 @@ namespace std
     internal struct bn { }
     internal struct bu { }
     internal struct cw { }
-    internal struct cx { }
     internal struct dj { }
-    internal struct ej { }
-    internal struct ek { }
-    internal struct el { }
     internal struct exception_ptr { }
-    internal struct gr { }
     internal struct hi { }
     internal struct hu { }
     internal struct hv { }
@@ -160,6 +155,8 @@ namespace std
     internal struct li { }
     internal struct lo { }
     internal struct lp { }
+    internal struct @string { }
+    internal struct string_vector { }
     internal struct su { }
     internal struct sv { }
     internal struct ts { }
@@ -172,4 +169,7 @@ namespace std
     internal struct ua { }
     internal struct ub { }
     internal struct uc { }
+    internal struct ushort_vector { }
+    internal struct wstring { }
+    internal struct wstring_vector { }
 }
