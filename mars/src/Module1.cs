@@ -6,7 +6,7 @@ using System.Runtime.InteropServices;
 using System.Security;
 using System.Threading;
 
-using b;
+using CrtImplementationDetails;
 using mars;
 internal unsafe static partial class Module1
 {
@@ -2045,18 +2045,18 @@ internal unsafe static partial class Module1
     /// Hands the buffer pointer to the caller and zeros the slot, so a later FreeCharBuffer on this
     /// object no longer sees that buffer.
     /// </summary>
-    internal static sbyte* ReleaseCharBuffer(msclr.interop.details.sw* p)
+    internal static sbyte* ReleaseCharBuffer(msclr.interop.details.char_buffer* p)
     {
         sbyte* result = (sbyte*)(*(int*)p);
         *(int*)p = 0;
         return result;
     }
     
-    internal static sbyte* GetCharBuffer(msclr.interop.details.sw* p) => (sbyte*)(*(int*)p);
+    internal static sbyte* GetCharBuffer(msclr.interop.details.char_buffer* p) => (sbyte*)(*(int*)p);
 
-    internal static void FreeCharBuffer(msclr.interop.details.sw* p) => DeleteArray((void*)(*(int*)p));
+    internal static void FreeCharBuffer(msclr.interop.details.char_buffer* p) => DeleteArray((void*)(*(int*)p));
 
-    internal static msclr.interop.details.sw* ConstructCharBuffer(msclr.interop.details.sw* p, uint _size)
+    internal static msclr.interop.details.char_buffer* ConstructCharBuffer(msclr.interop.details.char_buffer* p, uint _size)
     {
         *(int*)p = (int)NewArray(_size);
         return p;
@@ -2733,7 +2733,7 @@ internal unsafe static partial class Module1
     [SecuritySafeCritical]
     internal static void InitializeDefaultAppDomain(LanguageSupport* p)
     {
-        SetGcRootString((uj*)p, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+        SetGcRootString((gcroot*)p, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
         blh();
     }
 
@@ -2741,7 +2741,7 @@ internal unsafe static partial class Module1
     [DebuggerStepThrough]
     internal static void InitializeUninitializer(LanguageSupport* p)
     {
-        SetGcRootString((uj*)p, "The C++ module failed to load during registration for the unload events.\n");
+        SetGcRootString((gcroot*)p, "The C++ module failed to load during registration for the unload events.\n");
         RegisterModuleUninitializer(new EventHandler(DomainUnload));
     }
 
@@ -2824,14 +2824,14 @@ internal unsafe static partial class Module1
     [SecurityCritical]
     internal static LanguageSupport* ConstructLanguageSupport(LanguageSupport* p)
     {
-        ConstructGcRoot((uj*)p);
+        ConstructGcRoot((gcroot*)p);
         return p;
     }
 
     [SecurityCritical]
     internal static void DestroyLanguageSupport(LanguageSupport* p)
     {
-        FreeGcRoot((uj*)p);
+        FreeGcRoot((gcroot*)p);
     }
 
     /// <summary>
@@ -2849,7 +2849,7 @@ internal unsafe static partial class Module1
         RuntimeHelpers.PrepareConstrainedRegions();
         try
         {
-            SetGcRootString((uj*)p, "The C++ module failed to load.\n");
+            SetGcRootString((gcroot*)p, "The C++ module failed to load.\n");
             // The increment sits in the finally of an empty try inside a constrained region, so a
             // thread abort cannot fall between incrementing moduleLoadCount and setting incremented.
             // The catch then uses incremented to know whether the count has to be undone.
@@ -2874,12 +2874,12 @@ internal unsafe static partial class Module1
             }
             // Always ends by throwing ModuleLoadException, with the stage message and the original
             // exception as its inner exception.
-            ThrowModuleLoadException(GetGcRootString((uj*)p), innerException);
+            ThrowModuleLoadException(GetGcRootString((gcroot*)p), innerException);
         }
     }
 
     [SecuritySafeCritical]
-    internal static string GetGcRootString(uj* p)
+    internal static string GetGcRootString(gcroot* p)
     {
         IntPtr intPtr = new IntPtr(*(int*)p);
         GCHandle gcHandle = (GCHandle)intPtr;
@@ -2888,7 +2888,7 @@ internal unsafe static partial class Module1
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static uj* SetGcRootString(uj* p, string t)
+    internal static gcroot* SetGcRootString(gcroot* p, string t)
     {
         IntPtr intPtr = new IntPtr(*(int*)p);
         GCHandle gcHandle = (GCHandle)intPtr;
@@ -2898,7 +2898,7 @@ internal unsafe static partial class Module1
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static void FreeGcRoot(uj* p)
+    internal static void FreeGcRoot(gcroot* p)
     {
         IntPtr intPtr = new IntPtr(*(int*)p);
         GCHandle gcHandle = (GCHandle)intPtr;
@@ -2913,7 +2913,7 @@ internal unsafe static partial class Module1
     /// </summary>
     [DebuggerStepThrough]
     [SecuritySafeCritical]
-    internal static uj* ConstructGcRoot(uj* p)
+    internal static gcroot* ConstructGcRoot(gcroot* p)
     {
         IntPtr intPtr = (IntPtr)GCHandle.Alloc(null);
         *(int*)p = (int)intPtr.ToPointer();

@@ -4,7 +4,7 @@
 // vector, boost and CRT start-up helpers are reached only from native code and have the
 // plainest bodies.
 using System.Runtime.InteropServices;
-using b;
+using CrtImplementationDetails;
 
 internal unsafe static partial class Module1
 {

@@ -109,7 +109,7 @@ namespace mars_boost.signals2.detail
 
 namespace msclr.interop.details
 {
-    internal struct sw { }
+    internal struct char_buffer { }
 }
 
 namespace std

@@ -24,7 +24,7 @@ internal enum __scrt_native_startup_state
     initialized,
 }
 
-namespace b
+namespace CrtImplementationDetails
 {
     internal enum Progress
     {
@@ -34,7 +34,7 @@ namespace b
     }
 
     internal struct LanguageSupport { }
-    internal struct uj { }
+    internal struct gcroot { }
     internal class ThisModule { }
 
     internal class ModuleLoadException : Exception
