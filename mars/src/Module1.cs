@@ -190,7 +190,7 @@ internal unsafe static partial class Module1
                 // pointer always lands 4 to 35 bytes above the raw one. Raw 0x1004 gives 0x1027,
                 // masked to 0x1020, which is 28 bytes up. Raw 0x1000 gives 0x1020, which is 32
                 // bytes up.
-                uint aligned = raw + 35U & 4294967264U;
+                uint aligned = raw + 35U & ~31U;
                 *(int*)(aligned - 4) = (int)raw;
                 result = (void*)aligned;
             }
@@ -2420,7 +2420,7 @@ internal unsafe static partial class Module1
         *(int*)cmdid = longlinkIdentifyCheckBuffer.cmdid;
         appendPlatfomrBufferToAutoBuffer(identify_buffer, longlinkIdentifyCheckBuffer.identify_buffer);
         appendPlatfomrBufferToAutoBuffer(buffer_hash, longlinkIdentifyCheckBuffer.buffer_hash);
-        return (int)longlinkIdentifyCheckBuffer.nRet;
+        return longlinkIdentifyCheckBuffer.nRet;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
