@@ -139,10 +139,9 @@ internal unsafe static partial class Module1
     /// </summary>
     internal static void AdoptIteratorParent(std._Iterator_base12* p, std._Container_base12* _Parent)
     {
-        std._Container_base12* parent = _Parent;
-        if (parent != null)
+        if (_Parent != null)
         {
-            *(int*)p = *(int*)parent;
+            *(int*)p = *(int*)_Parent;
         }
     }
 
